@@ -1,0 +1,9 @@
+namespace PriraRix.Negocios
+{
+    public enum PermissaoCredito
+    {
+        Todos,
+        Com_creditos,
+        Sem_creditos
+    }
+}

@@ -1,0 +1,14 @@
+using DevComponents.DotNetBar;
+using System.Windows.Forms;
+using AlneRia.BI;
+using System.Resources;
+namespace TopTradutor.BI
+{
+    class TraduzTopAcesso
+    {
+        public TraduzTopAcesso()
+        {
+            ;
+        }
+    }
+}
