@@ -96,6 +96,11 @@ namespace BrasaRa.DA
             }
         }
 
+        public bool CriarBanco(string caminhoScript, string AutWindows, string local, string usuario, string senha, string nomeSistema)
+        {
+            throw new NotSupportedException();
+        }
+
         /// <summary>
         /// Método responsável por configurar a restrição da foren key feita
         /// sobre a tabela main na criação do banco de dados. Por ser feito de 
