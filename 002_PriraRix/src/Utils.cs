@@ -43,7 +43,7 @@ namespace PriraRix
         #region "Tratamento de erros"
         public static void Erro(string sql, string erro, string tela)
         {
-            Negocios.clsLogErros regErro = new Negocios.clsLogErros();
+            TopConexao.BI.clsLogErros regErro = new TopConexao.BI.clsLogErros();
             regErro.Operador = Operadores.clsOperadorAtivo.CodOperador;
             regErro.Tela = tela;
             regErro.Comando = sql;
@@ -438,7 +438,7 @@ namespace PriraRix
 
         }
 
-        public static string PreecheVazio(string Texto, int Tamanho)
+        public static string PreecheVazio(string Texto, int Tamanho = 16)
         {
             int i;
 

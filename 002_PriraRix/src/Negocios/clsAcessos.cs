@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Windows.Forms;
-using PriraRix.Negocios.DB;
 using BrasaRa.DA;
 using System.Data.Common;
 

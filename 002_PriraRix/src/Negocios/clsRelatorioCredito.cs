@@ -4,7 +4,6 @@ using System.Data.Common;
 using System.Drawing;
 using BrasaRa.DA;
 using System.Text;
-using BrasaRa.OleDb;
 using PriraRix.AcessoDados;
 using System.Windows.Forms;
 namespace PriraRix.Negocios

@@ -15,7 +15,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using NITGEN.SDK.NBioBSP;
-using CyteZo.Control;
 
 namespace CyteZo.BI
 {

@@ -8,8 +8,7 @@ using EasyInnerSDK.Entity;
 using System.Windows.Forms;
 using System.Data;
 using System.Threading;
-using EasyInnerSDK.Entity.Enumeradores;
-using EasyInnerSDK.OnLine.CriptografiaClass;
+using static EasyInnerSDK.Entity.Enumeradores;
 using PriraRix;
 
 namespace EasyInnerSDK.OnLine

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Text;
 using EasyInnerSDK.OnLine;
 using EasyInnerSDK.Entity;
-using EasyInnerSDK.Entity.Enumeradores;
+using static EasyInnerSDK.Entity.Enumeradores;
 using PriraRix;
 using PriraRix.Negocios;
 

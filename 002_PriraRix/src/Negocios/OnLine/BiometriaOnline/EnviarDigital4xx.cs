@@ -1,7 +1,6 @@
 using EasyInnerSDK;
 using EasyInnerSDK.Entity;
-using PriraRix.Negocios.Formularios.Pessoa.Biometria;
-using EasyInnerSDK.Entity.Enumeradores;
+using static EasyInnerSDK.Entity.Enumeradores;
 using System.Threading;
 
 namespace PriraRix.Negocios.OnLine.BiometriaOnline

@@ -1,8 +1,7 @@
 using EasyInnerSDK.Entity;
-using EasyInnerSDK.Entity.Enumeradores;
+using static EasyInnerSDK.Entity.Enumeradores;
 using EasyInnerSDK;
 using System.Data.Linq;
-using AlneRia.OnLine;
 
 namespace PriraRix.Negocios.OnLine.BiometriaOnline.ExcluirDigital
 {
