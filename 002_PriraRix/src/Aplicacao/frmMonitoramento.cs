@@ -1,0 +1,109 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using EasyInnerSDK.OnLine;
+using PriraRix.Negocios;
+using PriraRix.Operadores;
+
+namespace PriraRix.Aplicacao
+{
+    /// <summary>
+    /// Monitoramento das catracas: inicia e para a máquina online, libera uma catraca, sincroniza as listas
+    /// e mostra cada evento que o controlador envia.
+    /// </summary>
+    public class frmMonitoramento : DevComponents.DotNetBar.Office2007Form
+    {
+        private OnlineController controlador;
+        private DataGridView gridEventos;
+        private ComboBox cboCatraca;
+        private Button btoIniciar, btoParar, btoLiberar, btoSincronizar;
+        private Label lblStatus;
+
+        public frmMonitoramento(Form principal)
+        {
+            Name = "frmMonitoramento";
+            Text = "Monitoramento";
+            Size = new Size(900, 500);
+            FlowLayoutPanel barra = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 36 };
+            btoIniciar = Botao(barra, "Iniciar", delegate { Iniciar(); });
+            btoParar = Botao(barra, "Parar", delegate { controlador.Ativa = false; });
+            cboCatraca = new ComboBox { Width = 200, DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "Descricao", Name = "cboCatraca" };
+            barra.Controls.Add(cboCatraca);
+            btoLiberar = Botao(barra, "Liberar catraca", delegate { if (cboCatraca.SelectedItem != null) controlador.LiberarCatraca(((Inners)cboCatraca.SelectedItem).Numero); });
+            btoSincronizar = Botao(barra, "Sincronizar listas", delegate { controlador.SincronizarListaOFF = true; });
+            lblStatus = new Label { AutoSize = true, Padding = new Padding(0, 6, 0, 0), Name = "lblStatus", Text = "Parado" };
+            barra.Controls.Add(lblStatus);
+
+            gridEventos = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, Name = "gridEventos" };
+            foreach (string coluna in new[] { "Catraca", "Status", "Cartão", "Nome", "Permissão", "Descrição", "Dados", "Data", "Hora" })
+                gridEventos.Columns.Add(coluna, coluna);
+            gridEventos.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            Controls.Add(gridEventos);
+            Controls.Add(barra);
+
+            cboCatraca.DataSource = new Inners().ListarAtivos();
+            clsConfiguracao conf = new clsConfiguracao();
+            controlador = new OnlineController(ref conf, this);
+            OnlineController.OnNotificaEvento += Notificar;
+            FormClosing += frmMonitoramento_FormClosing;
+            Habilitar(false);
+            if (clsOperadorAtivo.GrupoPermissao > 0)
+            {
+                clsPermissoesGrupo permissoes = new clsPermissoesGrupo().Consulta(clsOperadorAtivo.GrupoPermissao);
+                btoIniciar.Enabled = permissoes.Monitoramento.Consultar;
+            }
+            MdiParent = principal;
+            Show();
+        }
+
+        private static Button Botao(Control pai, string texto, EventHandler clique)
+        {
+            Button bto = new Button { Text = texto, AutoSize = true, Name = "bto" + texto.Replace(" ", "") };
+            bto.Click += clique;
+            pai.Controls.Add(bto);
+            return bto;
+        }
+
+        private void Habilitar(bool ativo)
+        {
+            btoIniciar.Enabled = !ativo;
+            btoParar.Enabled = ativo;
+            btoLiberar.Enabled = ativo;
+            btoSincronizar.Enabled = ativo;
+            lblStatus.Text = ativo ? "Em execução" : "Parado";
+        }
+
+        /// <summary>
+        /// A máquina online roda neste laço até ser parada; ela mesma chama Application.DoEvents.
+        /// </summary>
+        private void Iniciar()
+        {
+            Habilitar(true);
+            controlador.IniciarMaquina();
+            if (!IsDisposed)
+                Habilitar(false);
+        }
+
+        private void Notificar(object sender, OnUpdateLabelEventArgs e)
+        {
+            clsMensagem m = e.Msg;
+            if (IsDisposed || m == null)
+                return;
+            if (InvokeRequired)
+            {
+                BeginInvoke(new EventHandler<OnUpdateLabelEventArgs>(Notificar), sender, new OnUpdateLabelEventArgs(m));
+                return;
+            }
+            gridEventos.Rows.Insert(0, m.Numero, m.Status.ToString(), m.Cartao, m.Nome, m.Permissao, m.Descricao, (m.Dados ?? "") + (m.Exec ?? ""), m.Data, m.Hora);
+            if (gridEventos.Rows.Count > 500)
+                gridEventos.Rows.RemoveAt(500);
+        }
+
+        private void frmMonitoramento_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (controlador.Ativa)
+                controlador.Ativa = false;
+            OnlineController.OnNotificaEvento -= Notificar;
+        }
+    }
+}
