@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Msg.MessageBoxExTop;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.SuperGrid;
 using Brimeno.ComunicacaoBio.Comunicacao;
 using CyteZo.BI;
 using TopRecursos;
