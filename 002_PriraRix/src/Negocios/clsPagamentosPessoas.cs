@@ -200,7 +200,7 @@ namespace PriraRix.Negocios
                         clsPagamentosPessoas Pag = new clsPagamentosPessoas();
                         Pag.CodigoPessoa = ValidarDadoInt(rd["CodigoPessoa"]);
                         Pag.Codigo = ValidarDadoInt(rd["Codigo"]);
-                        Pag.Valor = BrasaRa.Utils.TextBoxMoeda(rd.GetDecimal(rd.GetOrdinal("Valor")));
+                        Pag.Valor = Utils.TextBoxMoeda(rd.GetDecimal(rd.GetOrdinal("Valor")));
                         Pag.DataHora = ValidarDadoString(rd["DataHora"]).Substring(6, 2) + "/"
                                         + ValidarDadoString(rd["DataHora"]).Substring(4, 2) + "/"
                                         + ValidarDadoString(rd["DataHora"]).Substring(0, 4);

@@ -195,7 +195,7 @@ namespace PriraRix.Operadores
             {
                 this.QuerySQL = "DELETE FROM GrupoPermissoes WHERE Codigo = " + codigo;
 
-                if (this.ExecuteNonQuery(this.QuerySQL) > 0)
+                if (this.ExecuteNonQuery(this.QuerySQL, null) > 0)
                     return true;
 
                 return false;

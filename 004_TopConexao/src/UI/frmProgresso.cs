@@ -8,7 +8,6 @@ namespace TopConexao.UI
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using BrasaRa;
     using BrasaRa.DA;
 
     public class frmProgresso : DevComponents.DotNetBar.Office2007Form
@@ -26,7 +25,7 @@ namespace TopConexao.UI
         private DevComponents.DotNetBar.LabelX lblMensagem;
         private DevComponents.DotNetBar.Controls.ProgressBarX prb;
         private TipoProgresso tipo;
-        private Constantes.Tipo_Banco tipoBanco;
+        private BrasaRa.Constantes.Tipo_Banco tipoBanco;
         private string autWindows;
         private string servidor;
         private string banco;
@@ -73,7 +72,7 @@ namespace TopConexao.UI
         /// SQL Server: testa a conexão (SalvarConfigBase) ou cria a base a partir do script (CriarBase).
         /// </summary>
         public frmProgresso(TipoProgresso tipoprogresso, string aut, string servidor, string banco, string usuario, string senha, string script)
-            : this(tipoprogresso, (int)Constantes.Tipo_Banco.SqlServer, usuario, senha, servidor, banco, script)
+            : this(tipoprogresso, (int)BrasaRa.Constantes.Tipo_Banco.SqlServer, usuario, senha, servidor, banco, script)
         {
             this.autWindows = aut;
         }
@@ -85,7 +84,7 @@ namespace TopConexao.UI
         {
             InitializeComponent();
             this.tipo = tipoprogresso;
-            this.tipoBanco = (Constantes.Tipo_Banco)tipoBanco;
+            this.tipoBanco = (BrasaRa.Constantes.Tipo_Banco)tipoBanco;
             this.usuario = usuario;
             this.senha = senha;
             this.servidor = servidor;
@@ -108,7 +107,7 @@ namespace TopConexao.UI
                 IProvedor provedor = new ConexaoDao(tipoBanco).Provedor;
                 if (tipo == TipoProgresso.CriarBase)
                 {
-                    if (tipoBanco == Constantes.Tipo_Banco.Sqlite)
+                    if (tipoBanco == BrasaRa.Constantes.Tipo_Banco.Sqlite)
                         funcionou = provedor.CriarBanco(script, servidor);
                     else
                         funcionou = provedor.CriarBanco(script, autWindows, servidor, usuario, senha, Utils.nomeSistema);

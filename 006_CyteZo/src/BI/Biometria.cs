@@ -253,7 +253,7 @@ namespace CyteZo.BI
                                 if (((objInner.TipoBiometria != 3) && (objInner.TipoPlacaFim == PlacaFim.LC)) ||
                                     ((objInner.TipoBiometria == 3) && (objInner.TipoPlacaFim != PlacaFim.LC)))
                                 {
-                                    MessageTop.Show("O equipamento está configurado incorretamente. Por favor, verifique!", Application.ProductName, MessageTop.Tipo.Ok, this.FrPai);
+                                    MessageTop.Show("O equipamento está configurado incorretamente. Por favor, verifique!", Application.ProductName, MessageTop.Tipo.OK, this.FrPai);
                                     FecharPorta();
                                     return false;
                                 }
@@ -265,7 +265,7 @@ namespace CyteZo.BI
                             else if (((objInner.TipoBiometria != 3) && (objInner.TipoPlacaFim == PlacaFim.LC)) ||
                                     ((objInner.TipoBiometria == 3) && (objInner.TipoPlacaFim != PlacaFim.LC)))
                             {
-                                MessageTop.Show("A placa biométrica não está respondendo corretamente. Por favor, verifique!", Application.ProductName, MessageTop.Tipo.Ok, this.FrPai);
+                                MessageTop.Show("A placa biométrica não está respondendo corretamente. Por favor, verifique!", Application.ProductName, MessageTop.Tipo.OK, this.FrPai);
                                 return false;
                             }
                         }
@@ -278,7 +278,7 @@ namespace CyteZo.BI
                     FecharPorta();
                     if (errors++ > 3)
                     {
-                        MessageTop.Show(Utils.traduzir().ResolveResString(62), Application.ProductName, MessageTop.Tipo.Ok, this.FrPai);
+                        MessageTop.Show(Utils.traduzir().ResolveResString(62), Application.ProductName, MessageTop.Tipo.OK, this.FrPai);
                         Interromper = true;
                     }
                 } while (!(Interromper));
