@@ -281,11 +281,30 @@ namespace DevComponents.DotNetBar.Controls
                 {
                     conteudo = new Panel();
                     conteudo.BackColor = Color.Transparent;
-                    conteudo.Dock = DockStyle.Fill;
                     ((Colecao)Controls).AdicionarConteudo(conteudo);
                 }
                 return conteudo;
             }
+        }
+
+        /// <summary>
+        /// The designers add the controls before they size the group, so the inner panel takes its
+        /// size only now, with the anchors of its controls measured again against that size.
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (conteudo == null || conteudo.Dock == DockStyle.Fill) return;
+            AnchorStyles[] ancoras = new AnchorStyles[conteudo.Controls.Count];
+            for (int i = 0; i < ancoras.Length; i++)
+            {
+                ancoras[i] = conteudo.Controls[i].Anchor;
+                conteudo.Controls[i].Anchor = AnchorStyles.Top | AnchorStyles.Left;
+            }
+            conteudo.Bounds = DisplayRectangle;
+            for (int i = 0; i < ancoras.Length; i++)
+                conteudo.Controls[i].Anchor = ancoras[i];
+            conteudo.Dock = DockStyle.Fill;
         }
 
         protected override ControlCollection CreateControlsInstance()

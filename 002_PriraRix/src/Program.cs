@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using PriraRix.Aplicacao;
@@ -13,12 +14,17 @@ namespace PriraRix
         /// </summary>
         public static Mutex instanceMutex;
 
+        /// <summary>
+        /// Trava de arquivo que acompanha o mutex onde o mutex nomeado não é visto por outros processos (Mono).
+        /// </summary>
+        private static FileStream instanciaArquivo;
+
         [STAThread]
         static void Main()
         {
             bool novaInstancia;
             instanceMutex = new Mutex(true, "PriraRix", out novaInstancia);
-            if (!novaInstancia)
+            if (!novaInstancia || !TravarInstancia())
                 return;
 
             Application.EnableVisualStyles();
@@ -41,6 +47,20 @@ namespace PriraRix
                     return;
             }
             Application.Run(new frmPrincipal());
+        }
+
+        private static bool TravarInstancia()
+        {
+            instanciaArquivo = new FileStream(Path.Combine(Path.GetTempPath(), "PriraRix.lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+            try
+            {
+                instanciaArquivo.Lock(0, 1);
+                return true;
+            }
+            catch (IOException)
+            {
+                return false;
+            }
         }
     }
 }
