@@ -72,6 +72,15 @@ namespace DevComponents.DotNetBar
 
     public class Office2007Form : Form
     {
+        /// <summary>
+        /// The forms end their dialogs with Dispose(); Mono then leaves the owner disabled, so a modal form is closed first.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && Modal)
+                Close();
+            base.Dispose(disposing);
+        }
     }
 
     /// <summary>Label whose text may carry simple markup (&lt;b&gt;, &lt;font color="#rrggbb"&gt;).</summary>

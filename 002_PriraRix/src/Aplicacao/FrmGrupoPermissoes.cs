@@ -57,8 +57,8 @@ namespace PriraRix.Aplicacao
                 trvPermissoes.Nodes[0].Nodes[0].Nodes[1].Checked = grupop.Empresa.Alterar; // Academia alterar
                 trvPermissoes.Nodes[0].Nodes[1].Nodes[7].Checked = grupop.Pessoa.CadastrarDigitais;
                 trvPermissoes.Nodes[0].Nodes[1].Nodes[6].Checked = grupop.Pessoa.PermissaoExcluirComBilhete;
-                trvPermissoes.Nodes[0].Nodes[1].Nodes[5].Checked = grupop.Pessoa.Importacao; // Pessoa Importar
-                trvPermissoes.Nodes[0].Nodes[1].Nodes[4].Checked = grupop.Pessoa.Exportacao; // Pessoa Exportar
+                trvPermissoes.Nodes[0].Nodes[1].Nodes[4].Checked = grupop.Pessoa.Importacao; // Pessoa Importar
+                trvPermissoes.Nodes[0].Nodes[1].Nodes[5].Checked = grupop.Pessoa.Exportacao; // Pessoa Exportar
                 trvPermissoes.Nodes[0].Nodes[1].Nodes[3].Checked = grupop.Pessoa.Alterar; // Pessoa alterar
                 trvPermissoes.Nodes[0].Nodes[1].Nodes[2].Checked = grupop.Pessoa.Consultar; // Pessoa consultar
                 trvPermissoes.Nodes[0].Nodes[1].Nodes[1].Checked = grupop.Pessoa.Excluir; // Pessoa excluir
@@ -126,8 +126,8 @@ namespace PriraRix.Aplicacao
                     grupop.Empresa.Alterar = trvPermissoes.Nodes[0].Nodes[0].Nodes[1].Checked; // Academia alterar
                     grupop.Pessoa.CadastrarDigitais = trvPermissoes.Nodes[0].Nodes[1].Nodes[7].Checked;
                     grupop.Pessoa.PermissaoExcluirComBilhete = trvPermissoes.Nodes[0].Nodes[1].Nodes[6].Checked;
-                    grupop.Pessoa.Importacao = trvPermissoes.Nodes[0].Nodes[1].Nodes[5].Checked; // Pessoa Importar
-                    grupop.Pessoa.Exportacao = trvPermissoes.Nodes[0].Nodes[1].Nodes[4].Checked; // Pessoa Exportar
+                    grupop.Pessoa.Importacao = trvPermissoes.Nodes[0].Nodes[1].Nodes[4].Checked; // Pessoa Importar
+                    grupop.Pessoa.Exportacao = trvPermissoes.Nodes[0].Nodes[1].Nodes[5].Checked; // Pessoa Exportar
                     grupop.Pessoa.Alterar = trvPermissoes.Nodes[0].Nodes[1].Nodes[3].Checked; // Pessoa alterar
                     grupop.Pessoa.Consultar = trvPermissoes.Nodes[0].Nodes[1].Nodes[2].Checked; // Pessoa consultar
                     grupop.Pessoa.Excluir = trvPermissoes.Nodes[0].Nodes[1].Nodes[1].Checked; // Pessoa excluir
