@@ -489,7 +489,6 @@ namespace PriraRix
             }
 
             str = System.Text.RegularExpressions.Regex.Replace(str, @"^\s+", "");
-            str = System.Text.RegularExpressions.Regex.Replace(str, @"\s+$", "");
             str = System.Text.RegularExpressions.Regex.Replace(str, @"\s+", " ");
 
             return str;

@@ -14,6 +14,7 @@ namespace PriraRix.Aplicacao
     {
         private MenuStrip menu = new MenuStrip { Name = "menu" };
         private ToolStripMenuItem mnuPessoas, mnuGrupos, mnuCatracas, mnuConexao, mnuSobre;
+        private clsPermissoesGrupo permissoes;
 
         public frmPrincipal()
         {
@@ -62,7 +63,7 @@ namespace PriraRix.Aplicacao
         private void ListarGrupos()
         {
             mnuGrupos.DropDownItems.Clear();
-            Item(mnuGrupos, "mnuGrupoNovo", "Novo grupo...", delegate { new FrmGrupoPermissoes(1, new clsPermissoesGrupo()); });
+            Item(mnuGrupos, "mnuGrupoNovo", "Novo grupo...", delegate { new FrmGrupoPermissoes(1, new clsPermissoesGrupo()); }).Enabled = permissoes == null || permissoes.GrupoPermissoes.Incluir;
             foreach (Mix1<int, string> grupo in (System.Collections.Generic.List<Mix1<int, string>>)new clsPermissoesGrupo().consultar(""))
             {
                 int codigo = grupo.Item1;
@@ -76,7 +77,7 @@ namespace PriraRix.Aplicacao
         private void ListarCatracas()
         {
             mnuCatracas.DropDownItems.Clear();
-            Item(mnuCatracas, "mnuCatracaNova", "Nova catraca...", delegate { new frmInners(1, new Inners()); });
+            Item(mnuCatracas, "mnuCatracaNova", "Nova catraca...", delegate { new frmInners(1, new Inners()); }).Enabled = permissoes == null || permissoes.Equipamento.Incluir;
             foreach (Inners catraca in new Inners().ListarAtivos())
             {
                 Inners atual = catraca;
@@ -91,7 +92,7 @@ namespace PriraRix.Aplicacao
         {
             if (clsOperadorAtivo.GrupoPermissao <= 0)
                 return;
-            clsPermissoesGrupo permissoes = new clsPermissoesGrupo().Consulta(clsOperadorAtivo.GrupoPermissao);
+            permissoes = new clsPermissoesGrupo().Consulta(clsOperadorAtivo.GrupoPermissao);
             mnuPessoas.Enabled = permissoes.Pessoa.Consultar;
             mnuGrupos.Enabled = permissoes.GrupoPermissoes.Consultar;
             mnuCatracas.Enabled = permissoes.Equipamento.Consultar;
