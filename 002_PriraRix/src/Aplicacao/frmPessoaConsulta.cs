@@ -458,7 +458,7 @@ namespace PriraRix.Aplicacao
 
         private void formErros(string texto)
         {
-            frmPessoaErrosImportacao errosImportacao = new frmPessoaErrosImportacao(texto.Split(new char[] { ';' }));
+            frmPessoaErrosImportacao errosImportacao = new frmPessoaErrosImportacao(texto.Split(new char[] { ';', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
             errosImportacao.ShowDialog();
         }
         #endregion
