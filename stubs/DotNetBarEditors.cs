@@ -40,9 +40,10 @@ namespace DevComponents.Editors
             set { base.Increment = value; }
         }
 
+        /// <summary>Reads the typed text first: Mono commits only the first edit of the box by itself.</summary>
         public new int Value
         {
-            get { return (int)base.Value; }
+            get { ValidateEditText(); return (int)base.Value; }
             set { base.Value = Math.Max(Minimum, Math.Min(Maximum, value)); }
         }
     }
