@@ -14,6 +14,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using TopTemplate;
 using NITGEN.SDK.NBioBSP;
 using CyteZo.Control;
 
