@@ -24,6 +24,7 @@ namespace TopBackup.BI
         public clsBackup(string sist)
 		{
 			rg = new clsRegistroBI(sist);
+			Sistema = sist;
 		}
 
 		public bool VerificaConectados()
