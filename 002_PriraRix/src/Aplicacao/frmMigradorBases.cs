@@ -178,11 +178,11 @@ namespace PriraRix.Aplicacao
 
                             // salvar dados da nova base de dados
                             AlneRia.BI.clsRegistroBI reg = new AlneRia.BI.clsRegistroBI("PriraRix");
-                            reg.Banco = TxtDname.Text;
-                            reg.Servidor = txtServidor.Text;
+                            reg.Banco = con.NomeBanco;
+                            reg.Servidor = con.Servidor;
                             reg.Usuario = txtUsuario.Text;
                             reg.Senha = txtSenha.Text;
-                            reg.TipoBanco = this.TxtDname.Text == "SQlite" ? "1" : "2";
+                            reg.TipoBanco = con.TipoBanco.ToString();
                             reg.AutentificacaoWindows = chkAutenticacaoConect.Checked ? "1" : "0";
                             reg.gravarDados();
 
