@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Msg.MessageBoxExTop;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.SuperGrid;
 using Brimeno.ComunicacaoBio.Comunicacao;
 using CyteZo.BI;
 using TopRecursos;
@@ -254,7 +253,7 @@ namespace CyteZo.BI
                                 if (((objInner.TipoBiometria != 3) && (objInner.TipoPlacaFim == PlacaFim.LC)) ||
                                     ((objInner.TipoBiometria == 3) && (objInner.TipoPlacaFim != PlacaFim.LC)))
                                 {
-                                    MessageTop.Show("O equipamento está configurado incorretamente. Por favor, verifique!", Application.ProductName, MessageTop.Tipo.Ok, this.FrPai);
+                                    MessageTop.Show("O equipamento está configurado incorretamente. Por favor, verifique!", Application.ProductName, MessageTop.Tipo.OK, this.FrPai);
                                     FecharPorta();
                                     return false;
                                 }
@@ -266,7 +265,7 @@ namespace CyteZo.BI
                             else if (((objInner.TipoBiometria != 3) && (objInner.TipoPlacaFim == PlacaFim.LC)) ||
                                     ((objInner.TipoBiometria == 3) && (objInner.TipoPlacaFim != PlacaFim.LC)))
                             {
-                                MessageTop.Show("A placa biométrica não está respondendo corretamente. Por favor, verifique!", Application.ProductName, MessageTop.Tipo.Ok, this.FrPai);
+                                MessageTop.Show("A placa biométrica não está respondendo corretamente. Por favor, verifique!", Application.ProductName, MessageTop.Tipo.OK, this.FrPai);
                                 return false;
                             }
                         }
@@ -279,7 +278,7 @@ namespace CyteZo.BI
                     FecharPorta();
                     if (errors++ > 3)
                     {
-                        MessageTop.Show(Utils.traduzir().ResolveResString(62), Application.ProductName, MessageTop.Tipo.Ok, this.FrPai);
+                        MessageTop.Show(Utils.traduzir().ResolveResString(62), Application.ProductName, MessageTop.Tipo.OK, this.FrPai);
                         Interromper = true;
                     }
                 } while (!(Interromper));
