@@ -13,7 +13,7 @@ namespace PriraRix.Aplicacao
     public class frmPrincipal : DevComponents.DotNetBar.Office2007Form
     {
         private MenuStrip menu = new MenuStrip { Name = "menu" };
-        private ToolStripMenuItem mnuPessoas, mnuGrupos, mnuCatracas, mnuConexao, mnuSobre;
+        private ToolStripMenuItem mnuPessoas, mnuGrupos, mnuCatracas, mnuCriarBackup, mnuRestaurarBackup, mnuConexao, mnuMigrador, mnuSobre;
 
         public frmPrincipal()
         {
@@ -27,7 +27,10 @@ namespace PriraRix.Aplicacao
             mnuCatracas.DropDownOpening += delegate { ListarCatracas(); };
 
             ToolStripMenuItem ferramentas = Menu("mnuFerramentas", "Ferramentas");
+            mnuCriarBackup = Item(ferramentas, "mnuCriarBackup", "Criar backup", delegate { Backup(TipoProgresso.CriarBackup, TipoDialog.Salvar); });
+            mnuRestaurarBackup = Item(ferramentas, "mnuRestaurarBackup", "Restaurar backup", delegate { Backup(TipoProgresso.RestaurarBackup, TipoDialog.Abrir); });
             mnuConexao = Item(ferramentas, "mnuConexao", "Conexão", delegate { new TopConexao.UI.FrmConexao("PriraRix", "USR_PriraRix"); });
+            mnuMigrador = Item(ferramentas, "mnuMigrador", "Migrador", delegate { new frmMigradorBases(); });
 
             ToolStripMenuItem ajuda = Menu("mnuAjuda", "Ajuda");
             mnuSobre = Item(ajuda, "mnuSobre", "Sobre", delegate { new frmSobre().ShowDialog(this); });
@@ -85,6 +88,24 @@ namespace PriraRix.Aplicacao
         }
 
         /// <summary>
+        /// Cria ou restaura o backup (SQL Server) no arquivo escolhido, com o usuário da conexão gravada.
+        /// </summary>
+        private void Backup(TipoProgresso tipo, TipoDialog dialogo)
+        {
+            frmDialog arquivo = new frmDialog(dialogo, new[] { ".bak" }, "PriraRix");
+            arquivo.ShowDialog(this);
+            if (arquivo.ArquivoSelecionado == null)
+                return;
+            AlneRia.BI.clsRegistroBI rg = new AlneRia.BI.clsRegistroBI("PriraRix");
+            bool windows = rg.AutentificacaoWindows == "1";
+            frmProgresso progresso = new frmProgresso(tipo, windows ? "" : rg.Usuario, windows ? "" : rg.Senha, arquivo.ArquivoSelecionado);
+            if (progresso.ShowDialog(this) == DialogResult.Yes)
+                MessageTop.Show(tipo == TipoProgresso.CriarBackup ? "Backup criado com sucesso." : "Backup restaurado com sucesso.", Text, MessageTop.Tipo.ok, this);
+            else
+                MessageTop.Show(progresso.Erro ?? "Não foi possível concluir o backup.", Text, MessageTop.Tipo.ok, this);
+        }
+
+        /// <summary>
         /// Habilita os itens do menu conforme o grupo de permissões do operador ativo.
         /// </summary>
         private void AplicarPermissoes()
@@ -95,7 +116,10 @@ namespace PriraRix.Aplicacao
             mnuPessoas.Enabled = permissoes.Pessoa.Consultar;
             mnuGrupos.Enabled = permissoes.GrupoPermissoes.Consultar;
             mnuCatracas.Enabled = permissoes.Equipamento.Consultar;
+            mnuCriarBackup.Enabled = permissoes.CriaBackup;
+            mnuRestaurarBackup.Enabled = permissoes.RestauraBackup;
             mnuConexao.Enabled = permissoes.Conexao;
+            mnuMigrador.Enabled = permissoes.Migrador;
         }
     }
 }
