@@ -119,11 +119,11 @@ namespace PriraRix.Negocios
                         objRecibo.BairroEmpresa = empresa.Bairro.ToUpper();
                         objRecibo.CidadeEmpresa = empresa.Municipio.ToUpper();
                         objRecibo.UFEmpresa = empresa.Uf.ToUpper();
-                        objRecibo.TelefoneEmpresa = empresa.Telefone1.FormatarTelefone();
+                        objRecibo.TelefoneEmpresa = Utils.FormatarTelefone(empresa.Telefone1);
                         objRecibo.CPFPessoa = ValidarDadoString(sqlData["CPF"]);
-                        if (objRecibo.CPFPessoa.Sonumeros() != "")
+                        if (Utils.Sonumeros(objRecibo.CPFPessoa) != "")
                         {
-                           objRecibo.CPFPessoa = Convert.ToInt64(objRecibo.CPFPessoa.Sonumeros()).ToString(@"000\.000\.000\-00");
+                           objRecibo.CPFPessoa = Convert.ToInt64(Utils.Sonumeros(objRecibo.CPFPessoa)).ToString(@"000\.000\.000\-00");
                         }
                         
                         objRecibo.Foto = empresa.Foto;
