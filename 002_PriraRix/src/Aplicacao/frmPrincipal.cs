@@ -13,7 +13,7 @@ namespace PriraRix.Aplicacao
     public class frmPrincipal : DevComponents.DotNetBar.Office2007Form
     {
         private MenuStrip menu = new MenuStrip { Name = "menu" };
-        private ToolStripMenuItem mnuPessoas, mnuGrupos, mnuCatracas, mnuCriarBackup, mnuRestaurarBackup, mnuConexao, mnuMigrador, mnuSobre;
+        private ToolStripMenuItem mnuPessoas, mnuGrupos, mnuCatracas, mnuRelPagamentos, mnuRelAcessos, mnuRelCredito, mnuRelHorarios, mnuRelPessoasHorarios, mnuRelPresenca, mnuCriarBackup, mnuRestaurarBackup, mnuConexao, mnuMigrador, mnuSobre;
 
         public frmPrincipal()
         {
@@ -25,6 +25,14 @@ namespace PriraRix.Aplicacao
             mnuCatracas = Item(cadastros, "mnuCatracas", "Catracas", null);
             mnuCatracas.DropDownItems.Add("-");
             mnuCatracas.DropDownOpening += delegate { ListarCatracas(); };
+
+            ToolStripMenuItem relatorios = Menu("mnuRelatorios", "Relatórios");
+            mnuRelPagamentos = Item(relatorios, "mnuRelPagamentos", "Pagamentos", delegate { new frmRelFiltroPagamentosPessoas(this); });
+            mnuRelAcessos = Item(relatorios, "mnuRelAcessos", "Acessos", delegate { Relatorio(() => new frmVisualizarRelatorio(new clsRelatorioAcessos { DataInicio = "0", DataFim = "991231235959", Ordenacao = -1 }.ListarAcessos(), Negocios.Relatorio.Marcacoes, this)); });
+            mnuRelCredito = Item(relatorios, "mnuRelCredito", "Histórico de Crédito", delegate { Relatorio(() => new frmVisualizarRelatorio(new clsRelatorioCredito().ListarRelatorioHistoricoCredito(0, 0), Negocios.Relatorio.Credito, this)); });
+            mnuRelHorarios = Item(relatorios, "mnuRelHorarios", "Horários", delegate { Relatorio(() => new frmVisualizarRelatorio(new clsRelatorioHorario().ListarRelatorio(new clsHorario().listaHorarios().ConvertAll(h => h.Codigo).ToArray()), Negocios.Relatorio.Horarios, this)); });
+            mnuRelPessoasHorarios = Item(relatorios, "mnuRelPessoasHorarios", "Pessoas/Horários", delegate { Relatorio(() => new frmVisualizarRelatorio(new clsRelatorioPessoasHorario().ListarHorariosPessoas(0, 0), Negocios.Relatorio.Pessoas, this)); });
+            mnuRelPresenca = Item(relatorios, "mnuRelPresenca", "Lista de Presença", delegate { Relatorio(() => new frmVisualizarRelatorio(new clsRelatorioPessoasHorario().ListarPresenca(), Negocios.Relatorio.Presenca, this)); });
 
             ToolStripMenuItem ferramentas = Menu("mnuFerramentas", "Ferramentas");
             mnuCriarBackup = Item(ferramentas, "mnuCriarBackup", "Criar backup", delegate { Backup(TipoProgresso.CriarBackup, TipoDialog.Salvar); });
@@ -87,6 +95,18 @@ namespace PriraRix.Aplicacao
             }
         }
 
+        private void Relatorio(Action abrir)
+        {
+            try
+            {
+                abrir();
+            }
+            catch (Exception ex)
+            {
+                MessageTop.Show(ex.Message, Text, MessageTop.Tipo.ok, this);
+            }
+        }
+
         /// <summary>
         /// Cria ou restaura o backup (SQL Server) no arquivo escolhido, com o usuário da conexão gravada.
         /// </summary>
@@ -116,6 +136,12 @@ namespace PriraRix.Aplicacao
             mnuPessoas.Enabled = permissoes.Pessoa.Consultar;
             mnuGrupos.Enabled = permissoes.GrupoPermissoes.Consultar;
             mnuCatracas.Enabled = permissoes.Equipamento.Consultar;
+            mnuRelPagamentos.Enabled = permissoes.Relatorios.PagamentosPessoas;
+            mnuRelAcessos.Enabled = permissoes.Relatorios.Marcacoes;
+            mnuRelCredito.Enabled = permissoes.Relatorios.PessoasCreditos;
+            mnuRelHorarios.Enabled = permissoes.Relatorios.Horarios;
+            mnuRelPessoasHorarios.Enabled = permissoes.Relatorios.PessoasHorarios;
+            mnuRelPresenca.Enabled = permissoes.Relatorios.ListadePresenca;
             mnuCriarBackup.Enabled = permissoes.CriaBackup;
             mnuRestaurarBackup.Enabled = permissoes.RestauraBackup;
             mnuConexao.Enabled = permissoes.Conexao;
