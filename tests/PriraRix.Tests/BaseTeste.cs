@@ -1,5 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using BrasaRa.DA;
 using BrasaRa.Entity;
 using Xunit;
@@ -35,6 +39,43 @@ namespace PriraRix.Tests
         {
             ConexaoDao.PararConexaoBD();
             ConexaoDao.getInstance(new Conexao { Servidor = arquivo, NomeBanco = "SQlite", TipoBanco = 1 });
+        }
+
+        // Roda a ação; cada vez que uma janela modal fica no topo, ela é entregue ao tratador fora do
+        // Tick, para que as janelas que ele abrir também sejam atendidas (um MessageTop é respondido
+        // sozinho: "Sim" ou "OK", e seu texto vai para a lista devolvida).
+        public static System.Collections.Generic.List<string> Responder(Action acao, Action<Form> tratador)
+        {
+            var mensagens = new System.Collections.Generic.List<string>();
+            var tratando = new System.Collections.Generic.HashSet<Form>();
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += delegate
+                {
+                    Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal);
+                    if (f != null && f.GetType() == typeof(Form))
+                    {
+                        mensagens.Add(f.Controls.OfType<Label>().First().Text);
+                        f.DialogResult = f.AcceptButton.DialogResult;
+                    }
+                    else if (f != null && tratando.Add(f))
+                        f.BeginInvoke((Action)(() => { tratador(f); tratando.Remove(f); }));
+                };
+                timer.Start();
+                acao();
+            }
+            return mensagens;
+        }
+
+        public static T Campo<T>(object objeto, string nome)
+        {
+            return (T)objeto.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objeto);
+        }
+
+        public static void Chamar(object objeto, string metodo, params object[] argumentos)
+        {
+            objeto.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objeto, argumentos);
         }
     }
 }
