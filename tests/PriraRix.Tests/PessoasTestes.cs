@@ -94,6 +94,16 @@ namespace PriraRix.Tests
         }
 
         [Fact]
+        public void ValidaCPF_DigitosVerificadoresConferidosComOuSemMascara()
+        {
+            Assert.True(Utils.ValidaCPF("529.982.247-25"));
+            Assert.True(Utils.ValidaCPF("52998224725"));
+            Assert.False(Utils.ValidaCPF("529.982.247-24"));
+            Assert.False(Utils.ValidaCPF("111.111.111-11"));
+            Assert.False(Utils.ValidaCPF("5299822472"));
+        }
+
+        [Fact]
         public void Buscar_DecideOAcessoDeCadaPessoaNoInner()
         {
             Dao dao = CriarBase();
