@@ -18,11 +18,12 @@ namespace PriraRix.Negocios
              PessoasDigitais objDigitaisPessoas = (PessoasDigitais)objeto;
             try
             {
-                QuerySQL = MontarInsert("PessoasDigitas", "Codigo");
+                QuerySQL = MontarInsert("PessoasDigitais", "Codigo");
                 List<DbParameter> parametros = new List<DbParameter>();
                 parametros.Add(ConexaoDao.getInstance().Provedor.Parametro("@CodigoPessoa", objDigitaisPessoas.CodigoPessoa));
                 parametros.Add(ConexaoDao.getInstance().Provedor.Parametro("@Template1", objDigitaisPessoas.Template1));
                 parametros.Add(ConexaoDao.getInstance().Provedor.Parametro("@Template2", objDigitaisPessoas.Template2));
+                parametros.Add(ConexaoDao.getInstance().Provedor.Parametro("@TipoBio", objDigitaisPessoas.Tipo));
                 //executa a inserção
                 if (ExecuteNonQuery(QuerySQL, parametros) > 0)
                 {

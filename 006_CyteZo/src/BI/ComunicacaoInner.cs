@@ -4,7 +4,6 @@ using System.Text;
 using Topdata.Inner.Interface;
 using System.Threading;
 using System.Windows.Forms;
-using Inner;
 
 namespace CyteZo.BI
 {
@@ -191,7 +190,7 @@ namespace CyteZo.BI
             catch { }
         }
 
-        public bool EnviarComando(Inner.Inner innerAtual, byte comando, byte[] pacote, ref bool Interromper)
+        public bool EnviarComando(Inner innerAtual, byte comando, byte[] pacote, ref bool Interromper)
         {
             byte cmdAserEnviado = comando;
             int tentativa = 0;
@@ -349,7 +348,7 @@ namespace CyteZo.BI
 
 
 
-        public Enumeradores.RetornoBIO ReceberRespostaRequisicao(Inner.Inner innerAtual
+        public Enumeradores.RetornoBIO ReceberRespostaRequisicao(Inner innerAtual
             , ref byte cmd, int tamanhoComando, int posInicial, int sleep, ref byte[] dados, ref bool interromper)
         {
             numeroInner = innerAtual.Numero;
@@ -408,7 +407,7 @@ namespace CyteZo.BI
             return Enumeradores.RetornoBIO.Ret_TerminouSemResposta;
         }
 
-        public void ListaAsc(Inner.Inner inner)
+        public void ListaAsc(Inner inner)
         {
             try
             {
@@ -431,7 +430,7 @@ namespace CyteZo.BI
             { Console.WriteLine(ex.Message); }
         }
 
-        public void ListaBCD(Inner.Inner inner)
+        public void ListaBCD(Inner inner)
         {
             byte[] valor = inner.Pacote;
             int qtde = BitConverter.ToInt16(DeslocaArrayBytesNumeros(ref valor, 2), 0);
