@@ -87,7 +87,7 @@ namespace PriraRix.Aplicacao
             TabPage pagamentos = Aba("Pagamentos");
             Botao(pagamentos, "Novo", new Point(10, 8), delegate { AbrirPagamento(0); });
             Botao(pagamentos, "Alterar", new Point(100, 8), delegate { if (gridPagamentos.CurrentRow != null) AbrirPagamento(Convert.ToInt32(gridPagamentos.CurrentRow.Cells["Codigo"].Value)); });
-            btoRecibo = Botao(pagamentos, "Recibo", new Point(190, 8), delegate { });
+            btoRecibo = Botao(pagamentos, "Recibo", new Point(190, 8), delegate { if (gridPagamentos.CurrentRow != null) new frmVisualizarRelatorio(new clsRelatorioPagamentos().Recibo(Convert.ToInt32(gridPagamentos.CurrentRow.Cells["Codigo"].Value)), Negocios.Relatorio.Recibo, this); });
             gridPagamentos = Grade(pagamentos, 40);
             gridPagamentos.DoubleClick += delegate { if (gridPagamentos.CurrentRow != null) AbrirPagamento(Convert.ToInt32(gridPagamentos.CurrentRow.Cells["Codigo"].Value)); };
 
