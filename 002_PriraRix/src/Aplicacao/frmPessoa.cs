@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using CyteZo.BI;
+using CyteZo.UI;
 using PriraRix.Negocios;
 using PriraRix.Operadores;
 
@@ -23,8 +25,9 @@ namespace PriraRix.Aplicacao
         private CheckBox chkControlaEntradas, chkSemBio;
         private NumericUpDown nudEntradasDia;
         private DataGridView gridHorarios, gridPagamentos;
-        private Button btoSalvar, btoCreditos, btoRecibo;
+        private Button btoSalvar, btoCreditos, btoRecibo, btoDigitais;
         private bool permitePagamento = true;
+        private bool permiteDigitais = true;
 
         public frmPessoa(Pessoas pessoa, bool permissao)
         {
@@ -92,6 +95,7 @@ namespace PriraRix.Aplicacao
             gridPagamentos.DoubleClick += delegate { if (gridPagamentos.CurrentRow != null) AbrirPagamento(Convert.ToInt32(gridPagamentos.CurrentRow.Cells["Codigo"].Value)); };
 
             Panel rodape = new Panel { Dock = DockStyle.Bottom, Height = 40 };
+            btoDigitais = Botao(rodape, "Digitais", new Point(290, 8), delegate { Digitais(); });
             btoSalvar = Botao(rodape, "Salvar", new Point(380, 8), delegate { Salvar(); });
             Botao(rodape, "Sair", new Point(470, 8), delegate { Close(); });
             Controls.Add(abas);
@@ -205,6 +209,7 @@ namespace PriraRix.Aplicacao
                 clsPermissoesGrupo permissoes = new clsPermissoesGrupo().Consulta(clsOperadorAtivo.GrupoPermissao);
                 btoSalvar.Enabled = pessoa.Codigo > 0 ? permissoes.Pessoa.Alterar : permissoes.Pessoa.Incluir;
                 permitePagamento = permissoes.PagamentoPessoas.Incluir || permissoes.PagamentoPessoas.Alterar;
+                permiteDigitais = permissoes.Pessoa.CadastrarDigitais;
             }
             AtualizarListas();
         }
@@ -214,6 +219,7 @@ namespace PriraRix.Aplicacao
             bool existe = pessoa.Codigo > 0;
             abas.TabPages[2].Enabled = existe;
             abas.TabPages[3].Enabled = existe;
+            btoDigitais.Enabled = existe && permiteDigitais;
             if (!existe)
                 return;
             gridHorarios.DataSource = new clsHorariosPessoasInners().Consulta(pessoa.Codigo);
@@ -331,6 +337,44 @@ namespace PriraRix.Aplicacao
                 DataGridViewCellCollection c = gridHorarios.CurrentRow.Cells;
                 new clsHorariosPessoasInners().Excluir(pessoa.Codigo, Convert.ToInt32(c["codigoHorario"].Value), Convert.ToInt32(c["codigoInner"].Value));
                 AtualizarListas();
+            }
+            catch (Exception ex)
+            {
+                MessageTop.Show(ex.Message, Text, MessageTop.Tipo.ok, this);
+            }
+        }
+
+        /// <summary>
+        /// Abre o cadastro de digitais com as digitais gravadas da pessoa e, ao fechar, executa a operação
+        /// escolhida: Excluir apaga as digitais excluídas, Salvar grava a lista (as digitais em branco saem)
+        /// e Enviar deixa o cartão na fila de envio (PessoasInnerOn) de cada catraca biométrica.
+        /// </summary>
+        private void Digitais()
+        {
+            try
+            {
+                List<clsDigitaisHamster> digitais = new PessoasDigitais().ConsultaBiometria(pessoa.Codigo);
+                Operacao operacao = new frmDigitaisHamster(digitais).Operacao;
+                if (operacao.Excluir)
+                    foreach (clsDigitaisHamster digital in digitais)
+                        if (digital.ExcluiBiometria)
+                            new PessoasDigitais().Excluir(pessoa.Codigo, digital.Tipo);
+                if (operacao.Salvar)
+                {
+                    new PessoasDigitais().ExcluirPessDigitaisCodPessoa(pessoa.Codigo);
+                    foreach (clsDigitaisHamster digital in digitais)
+                        if (!string.IsNullOrEmpty(digital.Template1) && !string.IsNullOrEmpty(digital.Template2))
+                        {
+                            PessoasDigitais nova = new PessoasDigitais { CodigoPessoa = pessoa.Codigo, Template1 = digital.Template1, Template2 = digital.Template2, Tipo = digital.Tipo };
+                            nova.Adicionar(nova);
+                        }
+                }
+                if (operacao.Enviar)
+                    foreach (Inner catraca in new clsInnersAtivos().ListarAtivosBIO().Values)
+                    {
+                        clsPessoasInnerOn envio = new clsPessoasInnerOn { Cartao = pessoa.Cartao, NumInner = catraca.Numero };
+                        envio.Adicionar(envio);
+                    }
             }
             catch (Exception ex)
             {

@@ -838,7 +838,7 @@ namespace CyteZo.UI
             // in CapturarTemplate.
             CyteZo.BI.Cama.Finalizado = true;
             CyteZo.BI.Cama.Finalizar();
-            this.Dispose();
+            this.Close();
         }
 
         private void frmDigitaisHamster_FormClosing(object sender, FormClosingEventArgs e)
