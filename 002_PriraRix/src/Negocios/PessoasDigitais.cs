@@ -104,6 +104,40 @@ namespace PriraRix.Negocios
         }
 
         /// <summary>
+        /// Retorna a pessoa do cartão com as digitais do tipo de biometria (0 Hamster, 1 LC) para envio à Inner
+        /// </summary>
+        public PessoasTemplates BuscarPessoasTemplates(string cartao, int tipo)
+        {
+            PessoasTemplates pessoasTemplates = new PessoasTemplates();
+            try
+            {
+                QuerySQL = "SELECT P.Codigo, P.Nome, P.Cartao, P.Matricula, Pd.Template1, Pd.Template2 FROM Pessoas P " +
+                    "INNER JOIN PessoasDigitais Pd ON P.Codigo = Pd.CodigoPessoa WHERE P.Cartao = @Cartao AND Pd.TipoBio = @TipoBio";
+                List<DbParameter> parametros = new List<DbParameter>();
+                parametros.Add(ValidaParString("@Cartao", cartao, 16));
+                parametros.Add(ValidaParInteiro("@TipoBio", tipo));
+                using (DbDataReader dr = ExecuteReader(QuerySQL, parametros))
+                {
+                    if (dr.Read())
+                    {
+                        pessoasTemplates.codigo = ValidarDadoInt(dr["Codigo"]);
+                        pessoasTemplates.nome = ValidarDadoString(dr["Nome"]);
+                        pessoasTemplates.cartao = ValidarDadoString(dr["Cartao"]);
+                        pessoasTemplates.matricula = ValidarDadoString(dr["Matricula"]);
+                        pessoasTemplates.template1 = ValidarDadoString(dr["Template1"]);
+                        pessoasTemplates.template2 = ValidarDadoString(dr["Template2"]);
+                    }
+                    return pessoasTemplates;
+                }
+            }
+            catch (Exception ex)
+            {
+                Utils.Erro(QuerySQL, ex.Message, "PessoasDigitais BuscarPessoasTemplates(string cartao, int tipo)");
+                throw new Exception("Não foi possível consultar Pessoas Digitais!");
+            }
+        }
+
+        /// <summary>
         /// Deleta as digitais da pessoa de acordo com o código de pessoa passado por parametro
         /// </summary>
         /// <param name="codigoPessoa">Código da pessoa que deseja deletar as digitais</param>

@@ -1931,11 +1931,11 @@ namespace EasyInnerSDK.OnLine
                 {
                     if (msg.Descricao == "Entrada")
                     {
-                        InnerAtual.BilheteOnline.Complemento = 'B';
+                        InnerAtual.BilheteOnline.Complemento = (byte)'B';
                     }
                     else if (msg.Descricao == "Saída")
                     {
-                        InnerAtual.BilheteOnline.Complemento = 'C';
+                        InnerAtual.BilheteOnline.Complemento = (byte)'C';
                     }
                 }
                 
