@@ -1968,7 +1968,7 @@ namespace EasyInnerSDK.OnLine
             {
                 PriraRix.Negocios.clsAcessos acessos = new PriraRix.Negocios.clsAcessos();
                 acessos.Inners = InnerAtual.Numero;
-                acessos.Cartao = Utils.Sonumeros(InnerAtual.BilheteOnline.Cartao.ToString());
+                acessos.Cartao = InnerAtual.CartaoProcessado;
                 acessos.Complemento = InnerAtual.Sentido != 0 ? (BilheteGiro.Complemento != 0 ? 0 : 1) : (BilheteGiro.Complemento);
                 acessos.Origem = InnerAtual.BilheteOnline.Origem;
                 acessos.Original = Original;
