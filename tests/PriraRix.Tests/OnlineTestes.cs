@@ -77,6 +77,7 @@ namespace PriraRix.Tests
             {
                 OnlineController.OnNotificaEvento -= notificar;
                 Environment.SetEnvironmentVariable("PRIRARIX_CARTOES", null);
+                File.Delete(cartoes);
             }
 
             Assert.Contains("5001;Liberado;ON LINE;", eventos);

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 using EasyInnerSDK.OnLine;
 using PriraRix.Negocios;
@@ -14,6 +15,8 @@ namespace PriraRix.Aplicacao
     public class frmMonitoramento : DevComponents.DotNetBar.Office2007Form
     {
         private OnlineController controlador;
+        private Thread maquina;
+        private bool podeIniciar = true;
         private DataGridView gridEventos;
         private ComboBox cboCatraca;
         private Button btoIniciar, btoParar, btoLiberar, btoSincronizar;
@@ -50,7 +53,8 @@ namespace PriraRix.Aplicacao
             if (clsOperadorAtivo.GrupoPermissao > 0)
             {
                 clsPermissoesGrupo permissoes = new clsPermissoesGrupo().Consulta(clsOperadorAtivo.GrupoPermissao);
-                btoIniciar.Enabled = permissoes.Monitoramento.Consultar;
+                podeIniciar = permissoes.Monitoramento.Consultar;
+                btoIniciar.Enabled = podeIniciar;
             }
             MdiParent = principal;
             Show();
@@ -66,7 +70,7 @@ namespace PriraRix.Aplicacao
 
         private void Habilitar(bool ativo)
         {
-            btoIniciar.Enabled = !ativo;
+            btoIniciar.Enabled = !ativo && podeIniciar;
             btoParar.Enabled = ativo;
             btoLiberar.Enabled = ativo;
             btoSincronizar.Enabled = ativo;
@@ -74,14 +78,23 @@ namespace PriraRix.Aplicacao
         }
 
         /// <summary>
-        /// A máquina online roda neste laço até ser parada; ela mesma chama Application.DoEvents.
+        /// A máquina online roda em laço até ser parada (Ativa = false): fica numa thread própria para a tela responder.
         /// </summary>
         private void Iniciar()
         {
             Habilitar(true);
-            controlador.IniciarMaquina();
-            if (!IsDisposed)
-                Habilitar(false);
+            maquina = new Thread(delegate ()
+            {
+                controlador.IniciarMaquina();
+                try
+                {
+                    BeginInvoke(new MethodInvoker(delegate { Habilitar(false); }));
+                }
+                catch (InvalidOperationException)
+                {
+                }
+            }) { IsBackground = true, Name = "MaquinaOnline" };
+            maquina.Start();
         }
 
         private void Notificar(object sender, OnUpdateLabelEventArgs e)
@@ -91,7 +104,13 @@ namespace PriraRix.Aplicacao
                 return;
             if (InvokeRequired)
             {
-                BeginInvoke(new EventHandler<OnUpdateLabelEventArgs>(Notificar), sender, new OnUpdateLabelEventArgs(m));
+                try
+                {
+                    BeginInvoke(new EventHandler<OnUpdateLabelEventArgs>(Notificar), sender, new OnUpdateLabelEventArgs(m));
+                }
+                catch (InvalidOperationException)
+                {
+                }
                 return;
             }
             gridEventos.Rows.Insert(0, m.Numero, m.Status.ToString(), m.Cartao, m.Nome, m.Permissao, m.Descricao, (m.Dados ?? "") + (m.Exec ?? ""), m.Data, m.Hora);
@@ -103,6 +122,8 @@ namespace PriraRix.Aplicacao
         {
             if (controlador.Ativa)
                 controlador.Ativa = false;
+            if (maquina != null)
+                maquina.Join(5000);
             OnlineController.OnNotificaEvento -= Notificar;
         }
     }
