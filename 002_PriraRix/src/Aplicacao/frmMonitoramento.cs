@@ -113,7 +113,7 @@ namespace PriraRix.Aplicacao
                 }
                 return;
             }
-            gridEventos.Rows.Insert(0, m.Numero, m.Status.ToString(), m.Cartao, m.Nome, m.Permissao, m.Descricao, (m.Dados ?? "") + (m.Exec ?? ""), m.Data, m.Hora);
+            gridEventos.Rows.Insert(0, m.Numero, m.Status.ToString(), m.Cartao, m.Nome, m.Permissao, m.Descricao, (m.Dados ?? "") + (m.Exec ?? "") + (m.Info ?? ""), m.Data, m.Hora);
             if (gridEventos.Rows.Count > 500)
                 gridEventos.Rows.RemoveAt(500);
         }
