@@ -13,7 +13,7 @@ namespace PriraRix.Aplicacao
     public class frmPrincipal : DevComponents.DotNetBar.Office2007Form
     {
         private MenuStrip menu = new MenuStrip { Name = "menu" };
-        private ToolStripMenuItem mnuPessoas, mnuGrupos, mnuCatracas, mnuRelPagamentos, mnuRelAcessos, mnuRelCredito, mnuRelHorarios, mnuRelPessoasHorarios, mnuRelPresenca, mnuCriarBackup, mnuRestaurarBackup, mnuConexao, mnuMigrador, mnuSobre;
+        private ToolStripMenuItem mnuPessoas, mnuGrupos, mnuCatracas, mnuMonitoramento, mnuRelPagamentos, mnuRelAcessos, mnuRelCredito, mnuRelHorarios, mnuRelPessoasHorarios, mnuRelPresenca, mnuCriarBackup, mnuRestaurarBackup, mnuConexao, mnuMigrador, mnuSobre;
 
         public frmPrincipal()
         {
@@ -25,6 +25,9 @@ namespace PriraRix.Aplicacao
             mnuCatracas = Item(cadastros, "mnuCatracas", "Catracas", null);
             mnuCatracas.DropDownItems.Add("-");
             mnuCatracas.DropDownOpening += delegate { ListarCatracas(); };
+
+            mnuMonitoramento = Menu("mnuMonitoramento", "Monitoramento");
+            mnuMonitoramento.Click += delegate { if (!Utils.FormAberto(this, "frmMonitoramento")) new frmMonitoramento(this); };
 
             ToolStripMenuItem relatorios = Menu("mnuRelatorios", "Relatórios");
             mnuRelPagamentos = Item(relatorios, "mnuRelPagamentos", "Pagamentos", delegate { new frmRelFiltroPagamentosPessoas(this); });
@@ -136,6 +139,7 @@ namespace PriraRix.Aplicacao
             mnuPessoas.Enabled = permissoes.Pessoa.Consultar;
             mnuGrupos.Enabled = permissoes.GrupoPermissoes.Consultar;
             mnuCatracas.Enabled = permissoes.Equipamento.Consultar;
+            mnuMonitoramento.Enabled = permissoes.Monitoramento.Consultar;
             mnuRelPagamentos.Enabled = permissoes.Relatorios.PagamentosPessoas;
             mnuRelAcessos.Enabled = permissoes.Relatorios.Marcacoes;
             mnuRelCredito.Enabled = permissoes.Relatorios.PessoasCreditos;
