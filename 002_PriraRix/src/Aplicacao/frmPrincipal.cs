@@ -13,7 +13,8 @@ namespace PriraRix.Aplicacao
     public class frmPrincipal : DevComponents.DotNetBar.Office2007Form
     {
         private MenuStrip menu = new MenuStrip { Name = "menu" };
-        private ToolStripMenuItem mnuPessoas, mnuGrupos, mnuCatracas, mnuRelPagamentos, mnuRelAcessos, mnuRelCredito, mnuRelHorarios, mnuRelPessoasHorarios, mnuRelPresenca, mnuCriarBackup, mnuRestaurarBackup, mnuConexao, mnuMigrador, mnuSobre;
+        private ToolStripMenuItem mnuPessoas, mnuGrupos, mnuCatracas, mnuMonitoramento, mnuRelPagamentos, mnuRelAcessos, mnuRelCredito, mnuRelHorarios, mnuRelPessoasHorarios, mnuRelPresenca, mnuCriarBackup, mnuRestaurarBackup, mnuConexao, mnuMigrador, mnuSobre;
+        private clsPermissoesGrupo permissoes;
 
         public frmPrincipal()
         {
@@ -25,6 +26,9 @@ namespace PriraRix.Aplicacao
             mnuCatracas = Item(cadastros, "mnuCatracas", "Catracas", null);
             mnuCatracas.DropDownItems.Add("-");
             mnuCatracas.DropDownOpening += delegate { ListarCatracas(); };
+
+            mnuMonitoramento = Menu("mnuMonitoramento", "Monitoramento");
+            mnuMonitoramento.Click += delegate { if (!Utils.FormAberto(this, "frmMonitoramento")) new frmMonitoramento(this); };
 
             ToolStripMenuItem relatorios = Menu("mnuRelatorios", "Relatórios");
             mnuRelPagamentos = Item(relatorios, "mnuRelPagamentos", "Pagamentos", delegate { new frmRelFiltroPagamentosPessoas(this); });
@@ -73,7 +77,7 @@ namespace PriraRix.Aplicacao
         private void ListarGrupos()
         {
             mnuGrupos.DropDownItems.Clear();
-            Item(mnuGrupos, "mnuGrupoNovo", "Novo grupo...", delegate { new FrmGrupoPermissoes(1, new clsPermissoesGrupo()); });
+            Item(mnuGrupos, "mnuGrupoNovo", "Novo grupo...", delegate { new FrmGrupoPermissoes(1, new clsPermissoesGrupo()); }).Enabled = permissoes == null || permissoes.GrupoPermissoes.Incluir;
             foreach (Mix1<int, string> grupo in (System.Collections.Generic.List<Mix1<int, string>>)new clsPermissoesGrupo().consultar(""))
             {
                 int codigo = grupo.Item1;
@@ -87,7 +91,7 @@ namespace PriraRix.Aplicacao
         private void ListarCatracas()
         {
             mnuCatracas.DropDownItems.Clear();
-            Item(mnuCatracas, "mnuCatracaNova", "Nova catraca...", delegate { new frmInners(1, new Inners()); });
+            Item(mnuCatracas, "mnuCatracaNova", "Nova catraca...", delegate { new frmInners(1, new Inners()); }).Enabled = permissoes == null || permissoes.Equipamento.Incluir;
             foreach (Inners catraca in new Inners().ListarAtivos())
             {
                 Inners atual = catraca;
@@ -132,10 +136,11 @@ namespace PriraRix.Aplicacao
         {
             if (clsOperadorAtivo.GrupoPermissao <= 0)
                 return;
-            clsPermissoesGrupo permissoes = new clsPermissoesGrupo().Consulta(clsOperadorAtivo.GrupoPermissao);
+            permissoes = new clsPermissoesGrupo().Consulta(clsOperadorAtivo.GrupoPermissao);
             mnuPessoas.Enabled = permissoes.Pessoa.Consultar;
             mnuGrupos.Enabled = permissoes.GrupoPermissoes.Consultar;
             mnuCatracas.Enabled = permissoes.Equipamento.Consultar;
+            mnuMonitoramento.Enabled = permissoes.Monitoramento.Consultar;
             mnuRelPagamentos.Enabled = permissoes.Relatorios.PagamentosPessoas;
             mnuRelAcessos.Enabled = permissoes.Relatorios.Marcacoes;
             mnuRelCredito.Enabled = permissoes.Relatorios.PessoasCreditos;
