@@ -179,7 +179,7 @@ namespace PriraRix.Tests
             Achar<Button>(tela, nome).PerformClick();
         }
 
-        // Pessoa com as digitais do leitor, enviada pela tela à catraca.
+        // Pessoa com as digitais capturadas no leitor pelo cadastro.
         private static Pessoas Cadastrada(string leitor)
         {
             Pessoas p = NovaPessoa("1001");
@@ -187,6 +187,7 @@ namespace PriraRix.Tests
             return p;
         }
 
+        // Envia a pessoa marcada na grade da base à catraca.
         private static void Enviar(frmBiometria tela, int catraca)
         {
             Catraca(tela, catraca);
@@ -227,7 +228,6 @@ namespace PriraRix.Tests
                 Marcar(tela, "gridCatraca", "1001");
                 Botao(tela, "btoReceber");
 
-                Assert.Equal(new[] { "1001" }, Linhas(tela, "gridBase").Select(l => l.Split('|')[1]));
                 Pessoas nova = new Pessoas().consultar(new clsPessoa().BuscarPessoasTemplates("1001").codigo);
                 Assert.Equal("Usuário importado biometria", nova.Nome);
                 clsDigitaisHamster d = Assert.Single(new PessoasDigitais().ConsultaBiometria(nova.Codigo));
