@@ -27,6 +27,7 @@ namespace PriraRix
             if (!novaInstancia || !TravarInstancia())
                 return;
 
+            CyteZo.Utils.NomeSistema = "PriraRix";
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 

@@ -13,7 +13,7 @@ namespace PriraRix.Aplicacao
     public class frmPrincipal : DevComponents.DotNetBar.Office2007Form
     {
         private MenuStrip menu = new MenuStrip { Name = "menu" };
-        private ToolStripMenuItem mnuPessoas, mnuGrupos, mnuCatracas, mnuMonitoramento, mnuRelPagamentos, mnuRelAcessos, mnuRelCredito, mnuRelHorarios, mnuRelPessoasHorarios, mnuRelPresenca, mnuCriarBackup, mnuRestaurarBackup, mnuConexao, mnuMigrador, mnuSobre;
+        private ToolStripMenuItem mnuPessoas, mnuGrupos, mnuCatracas, mnuBiometria, mnuMonitoramento, mnuRelPagamentos, mnuRelAcessos, mnuRelCredito, mnuRelHorarios, mnuRelPessoasHorarios, mnuRelPresenca, mnuCriarBackup, mnuRestaurarBackup, mnuConexao, mnuMigrador, mnuSobre;
         private clsPermissoesGrupo permissoes;
 
         public frmPrincipal()
@@ -26,6 +26,7 @@ namespace PriraRix.Aplicacao
             mnuCatracas = Item(cadastros, "mnuCatracas", "Catracas", null);
             mnuCatracas.DropDownItems.Add("-");
             mnuCatracas.DropDownOpening += delegate { ListarCatracas(); };
+            mnuBiometria = Item(cadastros, "mnuBiometria", "Biometria", delegate { new frmBiometria(this); });
 
             mnuMonitoramento = Menu("mnuMonitoramento", "Monitoramento");
             mnuMonitoramento.Click += delegate { if (!Utils.FormAberto(this, "frmMonitoramento")) new frmMonitoramento(this); };
@@ -141,6 +142,7 @@ namespace PriraRix.Aplicacao
             mnuGrupos.Enabled = permissoes.GrupoPermissoes.Consultar;
             mnuCatracas.Enabled = permissoes.Equipamento.Consultar;
             mnuMonitoramento.Enabled = permissoes.Monitoramento.Consultar;
+            mnuBiometria.Enabled = permissoes.Biometria;
             mnuRelPagamentos.Enabled = permissoes.Relatorios.PagamentosPessoas;
             mnuRelAcessos.Enabled = permissoes.Relatorios.Marcacoes;
             mnuRelCredito.Enabled = permissoes.Relatorios.PessoasCreditos;
