@@ -23,7 +23,7 @@ namespace PriraRix.Aplicacao
         private ComboBox cboPerfil, cboPermissao, cboHorario, cboCatraca;
         private Label lblCredito;
         private CheckBox chkControlaEntradas, chkSemBio;
-        private NumericUpDown nudEntradasDia;
+        private DevComponents.Editors.IntegerInput nudEntradasDia;
         private DataGridView gridHorarios, gridPagamentos;
         private Button btoSalvar, btoCreditos, btoRecibo, btoDigitais;
         private bool permitePagamento = true;
@@ -72,7 +72,7 @@ namespace PriraRix.Aplicacao
             btoCreditos = Botao(acesso, "Créditos...", new Point(200, y - 4), delegate { new frmPessoasCredito(this.pessoa, false); lblCredito.Text = this.pessoa.QtdCredito.ToString(); });
             y += 30;
             chkControlaEntradas = new CheckBox { Text = "Controla entradas por dia", Location = new Point(10, y), AutoSize = true, Name = "chkControlaEntradas" };
-            nudEntradasDia = new NumericUpDown { Location = new Point(200, y), Width = 60, Maximum = 999, Name = "nudEntradasDia" };
+            nudEntradasDia = new DevComponents.Editors.IntegerInput { Location = new Point(200, y), Width = 60, MinValue = 0, MaxValue = 999, Name = "nudEntradasDia" };
             acesso.Controls.Add(chkControlaEntradas);
             acesso.Controls.Add(nudEntradasDia);
             y += 30;
@@ -280,7 +280,7 @@ namespace PriraRix.Aplicacao
                 pessoa.DataInicio = Ler(dtpInicio);
                 pessoa.DataFim = Ler(dtpFim);
                 pessoa.ControlaEntradaDia = chkControlaEntradas.Checked;
-                pessoa.QtdEntradaDia = (int)nudEntradasDia.Value;
+                pessoa.QtdEntradaDia = nudEntradasDia.Value;
                 pessoa.PessoaSemBio = chkSemBio.Checked;
 
                 if (pessoa.Codigo > 0)
