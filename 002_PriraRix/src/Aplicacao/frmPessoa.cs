@@ -236,9 +236,9 @@ namespace PriraRix.Aplicacao
                 return "Informe o nome.";
             if (cartao == "")
                 return "Informe o cartão.";
-            if (cartao != pessoa.Cartao && !new Pessoas().VerificaCartao(cartao))
+            if (!pessoa.VerificaCartao(cartao))
                 return "O cartão " + cartao + " já existe no sistema.";
-            if (txtMatricula.Text.Trim() != "" && txtMatricula.Text.Trim() != pessoa.Matricula && !new Pessoas().VerificaMatricula(txtMatricula.Text.Trim()))
+            if (!pessoa.VerificaMatricula(txtMatricula.Text.Trim()))
                 return "A matrícula " + txtMatricula.Text.Trim() + " já existe no sistema.";
             if (Utils.Sonumeros(txtCpf.Text) != "" && !Utils.ValidaCPF(txtCpf.Text))
                 return "CPF inválido.";

@@ -417,18 +417,6 @@ namespace PriraRix.Negocios
             }
         }
 
-        private bool ValidarDadoBool(object valor)
-        {
-            if (!(valor is DBNull))
-            {
-                return Convert.ToBoolean(valor);
-            }
-            else
-            {
-                return false;
-            }
-        }
-
         #endregion
     }
 }

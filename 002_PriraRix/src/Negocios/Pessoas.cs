@@ -226,8 +226,6 @@ namespace PriraRix.Negocios
                         if (reader.Read())
                             pessoa.codigo = ValidarDadoInt(reader["Codigo"]);
                     }
-                    this.codigo = pessoa.codigo;
-                    this.cartao = pessoa.cartao;
                     return true;
                 }
                 return false;
@@ -696,11 +694,6 @@ namespace PriraRix.Negocios
         private string DataBanco(DateTime data)
         {
             return data.Year > 1900 ? data.ToString("yyyyMMdd") + "000000" : "";
-        }
-
-        private bool ValidarDadoBool(object valor)
-        {
-            return !(valor is DBNull) && Convert.ToBoolean(valor);
         }
 
         private int Contar(string sql, params DbParameter[] parametros)

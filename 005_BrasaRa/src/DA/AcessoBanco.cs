@@ -230,6 +230,18 @@ namespace BrasaRa.DA
             }
         }
 
+        public bool ValidarDadoBool(object valor)
+        {
+            if (!(valor is DBNull))
+            {
+                return Convert.ToBoolean(valor);
+            }
+            else
+            {
+                return false;
+            }
+        }
+
         public DateTime ValidarDadoDateTime(object valor)
         {
             if (!(valor is DBNull))
