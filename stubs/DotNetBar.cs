@@ -395,6 +395,17 @@ namespace DevComponents.DotNetBar.Controls
             e.DrawFocusRectangle();
             base.OnDrawItem(e);
         }
+
+        /// <summary>
+        /// The framework's ComboBox reselects its item when DisplayMember changes, raising SelectedIndexChanged with
+        /// the new text; Mono's does not, so it is raised here.
+        /// </summary>
+        protected override void OnDisplayMemberChanged(EventArgs e)
+        {
+            base.OnDisplayMemberChanged(e);
+            if (DataSource != null && SelectedIndex >= 0)
+                OnSelectedIndexChanged(EventArgs.Empty);
+        }
     }
 
     public class DataGridViewX : DataGridView

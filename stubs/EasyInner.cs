@@ -3,8 +3,9 @@
 // - Set-up calls (Configurar*, Definir*, Habilitar*, Inserir*, Incluir*, CartaoMaster*, Permitir*) fill one buffer;
 //   the next Enviar*(numero) commits it to that Inner. Every call answers 0; a call to an Inner answers 2 while the
 //   port is closed. ReceberDadosOnLine and ColetarBilhete answer 1 when there is nothing to give.
-// - Each Inner reports itself as the turnstile registered under its number in the program (Inners.ListarAtivos():
-//   Biometrico, TipoBiometria), with firmware 6.1 (line 6 when biometric), and keeps its own clock (EnviarRelogio).
+// - Each Inner has the hardware its device file gives: an Inner listed in ModulosBio.txt (read as InnerInterface.cs
+//   reads it) has a bio module of that model, reported as line 6 with the module's firmware and board model; one
+//   not listed is a plain Inner, line 1, firmware 6.1. Each keeps its own clock (EnviarRelogio).
 // - Cards are presented through a text file, one "inner;card" line each: PRIRARIX_CARTOES if set, otherwise
 //   cartoes.txt in the program's folder. A line is taken out when the Inner reads it: while online
 //   (ReceberDadosOnLine) it is a card at reader 1; at the collection of offline tickets (ColetarBilhete) it is an
@@ -12,10 +13,11 @@
 //   (origem 6). A biometric send or delete is answered by the next ReceberDadosOnLine (origem 13, the result digit
 //   as card: 1 done, 4 already enrolled, 5 not found) from the cards each Inner keeps. The Inner never decides access.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using Brimeno.ComunicacaoBio.Enumeradores;
+using Topdata.Inner.Interface;
 
 namespace EasyInnerSDK
 {
@@ -31,8 +33,6 @@ namespace EasyInnerSDK
 
         class InnerSimulado
         {
-            public bool Biometrico;
-            public int TipoBiometria;
             public TimeSpan DiferencaRelogio = TimeSpan.Zero;
             public Dictionary<string, object> Configuracao = new Dictionary<string, object>();
             public Queue<Evento> Eventos = new Queue<Evento>();
@@ -156,22 +156,10 @@ namespace EasyInnerSDK
             segundo = enviar ? (byte)agora.Second : (byte)255;
         }
 
-        /// <summary>Reads what the program registered for this Inner number (PriraRix.Negocios.Inners); else a plain Inner.</summary>
-        static void LerCadastro(InnerSimulado inner, int numero)
+        /// <summary>The Inner's bio module, of the model listed for it in ModulosBio.txt; null for a plain Inner.</summary>
+        static ModuloBio Modulo(int numero)
         {
-            inner.Biometrico = false;
-            inner.TipoBiometria = 1;
-            Type tipo = Type.GetType("PriraRix.Negocios.Inners, PriraRix");
-            if (tipo == null)
-                return;
-            foreach (object cadastro in (IEnumerable)tipo.GetMethod("ListarAtivos").Invoke(Activator.CreateInstance(tipo), null))
-            {
-                if (Convert.ToInt32(tipo.GetProperty("Numero").GetValue(cadastro, null)) == numero)
-                {
-                    inner.Biometrico = Convert.ToBoolean(tipo.GetProperty("Biometrico").GetValue(cadastro, null));
-                    inner.TipoBiometria = Convert.ToInt32(tipo.GetProperty("TipoBiometria").GetValue(cadastro, null));
-                }
-            }
+            return ModuloBio.ModeloListado(numero) == null ? null : ModuloBio.Do(numero);
         }
         #endregion
 
@@ -234,15 +222,14 @@ namespace EasyInnerSDK
         {
             if (!portaAberta)
                 return PORTA_NAO_ABERTA;
-            InnerSimulado inner = Obter(numero);
-            LerCadastro(inner, numero);
-            linha = inner.Biometrico ? (byte)6 : (byte)1;
+            ModuloBio modulo = Modulo(numero);
+            linha = modulo != null ? (byte)6 : (byte)1;
             variacao = 0;
-            versaoAlta = 6;
+            versaoAlta = modulo != null ? modulo.firmware : (byte)6;
             versaoBaixa = 1;
             versaoSufixo = 0;
             innerAcessoBio = 0;
-            tipoModuloBio = inner.TipoBiometria == 3 ? (byte)1 : (byte)0;
+            tipoModuloBio = modulo != null && modulo.tecnologia == TypeComunicacaoBio.LC ? (byte)1 : (byte)0;
             return OK;
         }
         #endregion
@@ -408,14 +395,14 @@ namespace EasyInnerSDK
         {
             if (!portaAberta)
                 return PORTA_NAO_ABERTA;
-            return Obter(numero).Biometrico ? OK : ERRO;
+            return Modulo(numero) != null ? OK : ERRO;
         }
 
         public static int ReceberModeloBio(int numero, byte online, ref int modelo)
         {
             int ret = SolicitarModeloBio(numero);
             if (ret == OK)
-                modelo = 0x60;
+                modelo = Modulo(numero).placa;
             return ret;
         }
 
@@ -427,8 +414,10 @@ namespace EasyInnerSDK
         public static int RespostaModeloBio(int numero, byte[] modelo)
         {
             int ret = SolicitarModeloBio(numero);
+            if (ret == OK && Modulo(numero).modeloPlaca == null)
+                return ERRO;
             if (ret == OK)
-                Encoding.ASCII.GetBytes("6060", 0, 4, modelo, 0);
+                Encoding.ASCII.GetBytes(Modulo(numero).modeloPlaca, 0, 4, modelo, 0);
             return ret;
         }
         #endregion

@@ -10,7 +10,8 @@
 //
 // Each Inner is a TOP5 (firmware 6, fingerprint board 6060) unless the file ModulosBio.txt beside the
 // program gives its model in a line "number;model", the model being TOP5, TOP (firmware 5),
-// ANVIZ (firmware 4), HAMSTER (firmware 4, light board) or LC (firmware 6, LC reader).
+// ANVIZ (firmware 4), HAMSTER (firmware 4, light board) or LC (firmware 6, LC reader). The same file
+// tells the simulated EasyInner (EasyInner.cs) which Inners have a bio module.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -152,10 +153,10 @@ namespace Topdata.Inner.Interface
         private const int UsuariosPorPagina = 100;
         private static readonly Dictionary<int, ModuloBio> modulos = new Dictionary<int, ModuloBio>();
 
-        private readonly TypeComunicacaoBio tecnologia;
-        private readonly byte firmware;
-        private readonly byte placa;
-        private readonly string modeloPlaca;
+        internal readonly TypeComunicacaoBio tecnologia;
+        internal readonly byte firmware;
+        internal readonly byte placa;
+        internal readonly string modeloPlaca;
         private readonly int capacidade;
         private readonly int digitos;
         private readonly SortedDictionary<string, Usuario> usuarios = new SortedDictionary<string, Usuario>(new OrdemCartao());
@@ -195,14 +196,15 @@ namespace Topdata.Inner.Interface
                 ModuloBio m;
                 if (!modulos.TryGetValue(numeroInner, out m))
                 {
-                    m = new ModuloBio(ModeloConfigurado(numeroInner));
+                    m = new ModuloBio(ModeloListado(numeroInner) ?? TypeComunicacaoBio.TOP5);
                     modulos[numeroInner] = m;
                 }
                 return m;
             }
         }
 
-        private static TypeComunicacaoBio ModeloConfigurado(int numeroInner)
+        // The model listed for this Inner in ModulosBio.txt; null when it is not listed.
+        internal static TypeComunicacaoBio? ModeloListado(int numeroInner)
         {
             string arquivo = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ArquivoModelos);
             if (File.Exists(arquivo))
@@ -217,7 +219,7 @@ namespace Topdata.Inner.Interface
                         return modelo;
                 }
             }
-            return TypeComunicacaoBio.TOP5;
+            return null;
         }
 
         private int Posicao { get { return firmware >= 6 ? 1 : 0; } }

@@ -47,7 +47,11 @@ namespace PriraRix
                 if (login.ShowDialog() != DialogResult.OK)
                     return;
             }
-            Application.Run(new frmPrincipal());
+            frmPrincipal principal = new frmPrincipal();
+            // Application.Restart (migrador) inicia a nova instância antes de esta terminar: a trava sai com a janela principal,
+            // que Application.Exit fecha e descarta.
+            principal.Disposed += delegate { instanciaArquivo.Close(); };
+            Application.Run(principal);
         }
 
         private static bool TravarInstancia()

@@ -50,6 +50,9 @@ namespace PriraRix.Tests
                 Acionamento1 = Acionamento.CATRACA_ENTRADA_SAIDA, Tempoacionamento = 5, Ativo = true, TipoBiometria = 1
             };
             Assert.True(catraca.Adicionar(catraca));
+            // Cadastrada como biométrica, mas a Inner 2 não tem módulo bio (não está em ModulosBio.txt): a verificação do firmware avisa.
+            Inners semModulo = new Inners { Numero = 2, Descricao = "Saída", Qtddigcartao = 14, Leitor1 = TipoLeitor.TOPPROX_ABATRACK_II, Tempoacionamento = 5, Ativo = true, Biometrico = true, TipoBiometria = 1 };
+            Assert.True(semModulo.Adicionar(semModulo));
             Pessoas comCredito = NovaPessoa(dao, "5001", 1);
             NovaPessoa(dao, "5002", 0);
 
@@ -62,6 +65,7 @@ namespace PriraRix.Tests
             EventHandler<OnUpdateLabelEventArgs> notificar = (s, e) =>
             {
                 eventos.Add(e.Msg.Cartao + ";" + e.Msg.Permissao + ";" + e.Msg.Descricao + ";" + e.Msg.Dados);
+                eventos.Add(e.Msg.Info);
                 // Os cartões são apresentados só com a catraca online (antes seriam coletados como bilhetes offline).
                 if (e.Msg.Status == EstadosInner.ESTADO_POLLING && new FileInfo(cartoes).Length == 0)
                     File.WriteAllText(cartoes, "1;00005001\n1;5002\n");
@@ -83,6 +87,7 @@ namespace PriraRix.Tests
             Assert.Contains("5001;Liberado;ON LINE;", eventos);
             Assert.Contains(";;Entrada;Girou a catraca!", eventos);
             Assert.Contains("5002;Bloqueado por crédito;ON LINE;", eventos);
+            Assert.Contains("A catraca 2 não é biométrica.", eventos);
             Assert.Equal(comCredito.Codigo + ";1;5001;0", Linhas(dao, "SELECT CodigoPessoa, Inners, Cartao, Complemento FROM Marcacoes"));
             Assert.Equal(comCredito.Codigo + ";5001;-1;Automática", Linhas(dao, "SELECT CodigoPessoa, Cartao, Quantidade, TipoEntrada FROM HistoricoCredito"));
             Assert.Equal(0, new Pessoas().consultar(comCredito.Codigo).QtdCredito);

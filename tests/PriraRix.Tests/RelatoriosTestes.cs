@@ -56,19 +56,28 @@ namespace PriraRix.Tests
             Assert.Equal(new[] { "Biometria 4", "Carla" }, aPagar.Select(p => p.Nome));
             Assert.All(aPagar, p => Assert.Equal("01/01/2025", p.DataHora));
 
-            // Como o filtro chama: o formulário filtro é filha da janela principal, e o visualizador se abre nela.
+            // Pelo filtro, como o menu o abre: começa em <Todos> com as listas habilitadas e "A Pagar" à vista;
+            // Exibir com só Crédito marcado mostra só o Bruno, no visualizador aberto na janela principal.
             using (Form principal = new Form { IsMdiContainer = true })
-            using (Form filtro = new Form { MdiParent = principal })
             {
                 principal.Show();
-                frmVisualizarRelatorio visualizador = new frmVisualizarRelatorio(pagos, Relatorio.Pagamentos, filtro);
+                frmRelFiltroPagamentosPessoas filtro = new frmRelFiltroPagamentosPessoas(principal);
+                CheckedListBox permissoesFiltro = BaseTeste.Campo<CheckedListBox>(filtro, "chklPermissaoAcesso");
+                Assert.True(permissoesFiltro.Enabled && BaseTeste.Campo<CheckedListBox>(filtro, "chklPerfilAcesso").Enabled);
+                Assert.True(BaseTeste.Campo<CheckBox>(filtro, "chkAPagar").Visible);
+                BaseTeste.Campo<DevComponents.Editors.DateTimeAdv.DateTimeInput>(filtro, "dtInicio").Value = new DateTime(2025, 1, 1);
+                BaseTeste.Campo<DevComponents.Editors.DateTimeAdv.DateTimeInput>(filtro, "dtFim").Value = new DateTime(2025, 1, 31);
+                permissoesFiltro.SetItemChecked(3, false);
+                permissoesFiltro.SetItemChecked(2, true);
+                BaseTeste.Chamar(filtro, "btoExibir_Click", null, EventArgs.Empty);
+                frmVisualizarRelatorio visualizador = principal.MdiChildren.OfType<frmVisualizarRelatorio>().Single();
                 DataGridView grid = (DataGridView)visualizador.Controls.Find("grid", true)[0];
-                Assert.Same(principal, visualizador.MdiParent);
                 Assert.True(visualizador.Visible);
                 Assert.Equal(new[] { "Codigo", "Valor", "DataHora", "Nome" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
-                Assert.Equal("Bruno", grid.Rows[1].Cells["Nome"].Value);
+                Assert.Equal(new object[] { "Bruno" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Nome"].Value));
                 Assert.StartsWith("Academia Teste" + Environment.NewLine + "Rua A, 10 - Centro" + Environment.NewLine + "Campinas/SP", visualizador.Controls.Find("lblEmpresa", true)[0].Text);
                 visualizador.Close();
+                filtro.Close();
             }
         }
 

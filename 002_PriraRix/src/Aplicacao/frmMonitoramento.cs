@@ -33,7 +33,7 @@ namespace PriraRix.Aplicacao
             cboCatraca = new ComboBox { Width = 200, DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "Descricao", Name = "cboCatraca" };
             barra.Controls.Add(cboCatraca);
             btoLiberar = Botao(barra, "Liberar catraca", delegate { if (cboCatraca.SelectedItem != null) controlador.LiberarCatraca(((Inners)cboCatraca.SelectedItem).Numero); });
-            btoSincronizar = Botao(barra, "Sincronizar listas", delegate { controlador.SincronizarListaOFF = true; });
+            btoSincronizar = Botao(barra, "Sincronizar listas", delegate { CarregarCatracas(); controlador.SincronizarListaOFF = true; });
             lblStatus = new Label { AutoSize = true, Padding = new Padding(0, 6, 0, 0), Name = "lblStatus", Text = "Parado" };
             barra.Controls.Add(lblStatus);
 
@@ -44,7 +44,7 @@ namespace PriraRix.Aplicacao
             Controls.Add(gridEventos);
             Controls.Add(barra);
 
-            cboCatraca.DataSource = new Inners().ListarAtivos();
+            CarregarCatracas();
             clsConfiguracao conf = new clsConfiguracao();
             controlador = new OnlineController(ref conf, this);
             OnlineController.OnNotificaEvento += Notificar;
@@ -68,6 +68,14 @@ namespace PriraRix.Aplicacao
             return bto;
         }
 
+        /// <summary>
+        /// As catracas ativas, como a máquina as lê ao iniciar e ao sincronizar as listas.
+        /// </summary>
+        private void CarregarCatracas()
+        {
+            cboCatraca.DataSource = new Inners().ListarAtivos();
+        }
+
         private void Habilitar(bool ativo)
         {
             btoIniciar.Enabled = !ativo && podeIniciar;
@@ -82,6 +90,7 @@ namespace PriraRix.Aplicacao
         /// </summary>
         private void Iniciar()
         {
+            CarregarCatracas();
             Habilitar(true);
             maquina = new Thread(delegate ()
             {

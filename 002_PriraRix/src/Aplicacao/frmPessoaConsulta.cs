@@ -368,7 +368,7 @@ namespace PriraRix.Aplicacao
             for (int c = 0; c < lista.Count; c++)
             {
                 pessoa.Adicionar(lista[c]);
-                GravarHistorico(lista[c], lista[c].QtdCredito);
+                GravarHistorico(lista[c].QtdCredito);
 
                 lblstatusImportacao.Text = " Pessoas importadas: " + c;
                 Application.DoEvents();
@@ -646,7 +646,7 @@ namespace PriraRix.Aplicacao
                 grid.Columns[5].HeaderCell.SortGlyphDirection = SortOrder.Ascending;
             }
         }
-        private void GravarHistorico(Pessoas pessoa, int qtd)
+        private void GravarHistorico(int qtd)
         {
             try
             {

@@ -209,7 +209,7 @@ namespace PriraRix.Negocios
         #region // Metodos
 
         /// <summary>
-        /// Adicionar uma pessoa ao banco de dados; o código gerado volta em Codigo
+        /// Adicionar uma pessoa ao banco de dados; o código gerado e o cartão voltam em Codigo e Cartao (da pessoa e deste objeto)
         /// </summary>
         public Boolean Adicionar(Object objeto)
         {
@@ -226,6 +226,8 @@ namespace PriraRix.Negocios
                         if (reader.Read())
                             pessoa.codigo = ValidarDadoInt(reader["Codigo"]);
                     }
+                    this.codigo = pessoa.codigo;
+                    this.cartao = pessoa.cartao;
                     return true;
                 }
                 return false;

@@ -1,7 +1,8 @@
 /*
- * Tests the connection or creates the database on a background worker while a small dialog shows
- * a message and a marquee bar. FrmConexao opens it modally; it closes with DialogResult Yes when
- * the work succeeded and No otherwise, leaving the failure in Conexao (Erro and StackTrace).
+ * Testa a conexão ou cria a base num BackgroundWorker enquanto uma pequena janela mostra uma
+ * mensagem e uma barra de progresso contínua. FrmConexao a abre como modal; ela fecha com
+ * DialogResult Yes quando o trabalho deu certo e No quando não, deixando a falha em Conexao
+ * (Erro e StackTrace).
  */
 namespace TopConexao.UI
 {

@@ -1,6 +1,6 @@
 /*
- * Reader user of the enrolment form: frmDigitaisHamster creates one when it opens and drops it on
- * closing; no member of it is read.
+ * Usuário do leitor no cadastro de digitais: frmDigitaisHamster cria um ao abrir e o descarta ao
+ * fechar; nenhum membro dele é lido.
  */
 namespace CyteZo.BI
 {

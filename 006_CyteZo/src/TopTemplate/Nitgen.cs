@@ -1,7 +1,7 @@
 /*
- * Nitgen keeps the fingerprint SDK's FPData object that converts templates between the 400-byte
- * and the 404-byte layouts: BiFIR holds the template buffer handed to ObjFPData.Import, and IIdDedo
- * the finger id read back from ObjFPData.FingerID to fetch the converted data with get_FPData.
+ * Nitgen guarda o objeto FPData do SDK de digitais, que converte os templates entre os formatos de
+ * 400 e de 404 bytes: BiFIR guarda o template entregue a ObjFPData.Import, e IIdDedo o número do
+ * dedo lido de ObjFPData.FingerID para buscar os dados convertidos com get_FPData.
  */
 using NITGEN.SDK.NBioBSP;
 

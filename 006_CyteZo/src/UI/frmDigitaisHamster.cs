@@ -838,7 +838,7 @@ namespace CyteZo.UI
             // in CapturarTemplate.
             CyteZo.BI.Cama.Finalizado = true;
             CyteZo.BI.Cama.Finalizar();
-            this.Close();
+            this.Dispose();
         }
 
         private void frmDigitaisHamster_FormClosing(object sender, FormClosingEventArgs e)
