@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data.Common;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -66,6 +68,32 @@ namespace PriraRix.Tests
                 acao();
             }
             return mensagens;
+        }
+
+        private class Dao : AcessoBanco { }
+
+        // Os valores do SQL dos testes vão como parâmetros @p0, @p1... na ordem dada (nulo vira NULL).
+        private static List<DbParameter> Parametros(object[] valores)
+        {
+            return valores.Select((v, i) => ConexaoDao.getInstance().Provedor.Parametro("@p" + i, v ?? DBNull.Value)).ToList();
+        }
+
+        public static void Executar(string sql, params object[] valores)
+        {
+            new Dao().ExecuteNonQuery(sql, Parametros(valores));
+        }
+
+        public static bool Existe(string sql, params object[] valores)
+        {
+            using (DbDataReader dr = new Dao().ExecuteReader(sql, Parametros(valores)))
+                return dr.Read();
+        }
+
+        // Uma linha por vetor de valores, nas colunas dadas.
+        public static void Inserir(string tabela, string colunas, params object[][] linhas)
+        {
+            foreach (object[] valores in linhas)
+                Executar("INSERT INTO " + tabela + " (" + colunas + ") VALUES (" + string.Join(", ", valores.Select((v, i) => "@p" + i)) + ")", valores);
         }
 
         public static T Campo<T>(object objeto, string nome)

@@ -201,16 +201,24 @@ namespace PriraRix.Tests
         public void Biometria_EnviaAPessoaEAListaDaCatracaATraz(int numero, int tipoBiometria, string leitor)
         {
             CriarBase();
-            File.WriteAllText(Path.Combine(BaseTeste.PastaSaida, "ModulosBio.txt"), "12;LC\n");
-            NovaCatraca(numero, true, tipoBiometria);
-            Cadastrada(leitor);
-            Assert.Empty(Tela(tela =>
+            string modulos = Path.Combine(BaseTeste.PastaSaida, "ModulosBio.txt");
+            File.WriteAllText(modulos, "12;LC\n");
+            try
             {
-                Enviar(tela, numero);
-                Botao(tela, "btoAtualizar");
-                Assert.Equal(new[] { "Pessoa 1001|1001" }, Linhas(tela, "gridCatraca"));
-                Assert.Equal(System.Drawing.Color.Gray, Achar<DataGridView>(tela, "gridBase").Rows[0].DefaultCellStyle.ForeColor);
-            }));
+                NovaCatraca(numero, true, tipoBiometria);
+                Cadastrada(leitor);
+                Assert.Empty(Tela(tela =>
+                {
+                    Enviar(tela, numero);
+                    Botao(tela, "btoAtualizar");
+                    Assert.Equal(new[] { "Pessoa 1001|1001" }, Linhas(tela, "gridCatraca"));
+                    Assert.Equal(System.Drawing.Color.Gray, Achar<DataGridView>(tela, "gridBase").Rows[0].DefaultCellStyle.ForeColor);
+                }));
+            }
+            finally
+            {
+                File.Delete(modulos);
+            }
         }
 
         [Fact]
@@ -230,6 +238,8 @@ namespace PriraRix.Tests
 
                 Pessoas nova = new Pessoas().consultar(new clsPessoa().BuscarPessoasTemplates("1001").codigo);
                 Assert.Equal("Usuário importado biometria", nova.Nome);
+                // Perfil 3 e empresa 1 semeados pelo script, permissão 4 (Bloqueado).
+                Assert.Equal(new[] { 3, 1, 4 }, new[] { nova.Perfil.Codigo, nova.Academia.Codigo, nova.PermissoesAcesso });
                 clsDigitaisHamster d = Assert.Single(new PessoasDigitais().ConsultaBiometria(nova.Codigo));
                 Assert.Equal(template1, d.Template1);
             });

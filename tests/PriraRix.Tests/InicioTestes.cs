@@ -1,8 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AlneRia.BI;
-using BrasaRa.DA;
 using PriraRix.Aplicacao;
 using PriraRix.Negocios;
 using PriraRix.Operadores;
@@ -12,8 +13,6 @@ namespace PriraRix.Tests
 {
     public class InicioTestes
     {
-        private class Dao : AcessoBanco { }
-
         private static string Script
         {
             get { return Path.Combine(BaseTeste.PastaSaida, "Script Banco", "ScriptPriraRixSQlite.sql"); }
@@ -26,7 +25,7 @@ namespace PriraRix.Tests
             using (TopConexao.UI.frmProgresso frm = new TopConexao.UI.frmProgresso(TopConexao.TipoProgresso.CriarBase, 1, "", "", arquivo, "SQlite", Script))
                 Assert.Equal(DialogResult.Yes, frm.ShowDialog());
             BaseTeste.Conectar(arquivo);
-            Assert.True(new Dao().VerificaExistencia("SELECT * FROM Configuracao WHERE Versao = '4.1.0'"));
+            Assert.True(BaseTeste.Existe("SELECT * FROM Configuracao WHERE Versao = @p0", "4.1.0"));
 
             using (TopConexao.UI.frmProgresso frm = new TopConexao.UI.frmProgresso(TopConexao.TipoProgresso.SalvarConfigBase, 1, "", "", arquivo + "x", "SQlite", Script))
             {
@@ -44,6 +43,18 @@ namespace PriraRix.Tests
             Assert.NotNull(frmLogin.Autenticar("admin", "admin"));
             Assert.Equal(1, clsOperadorAtivo.GrupoPermissao);
             Assert.True(clsOperadorAtivo.CodOperador > 0);
+
+            // O grupo Administrador que o script semeia libera todo o menu da janela principal.
+            using (frmPrincipal principal = new frmPrincipal())
+            {
+                principal.Show();
+                BaseTeste.Chamar(principal, "ListarGrupos");
+                Assert.All(typeof(frmPrincipal).GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.FieldType == typeof(ToolStripMenuItem)),
+                    f => Assert.True(((ToolStripMenuItem)f.GetValue(principal)).Enabled, f.Name));
+                ToolStripItemCollection grupos = BaseTeste.Campo<ToolStripMenuItem>(principal, "mnuGrupos").DropDownItems;
+                Assert.True(grupos["mnuGrupoNovo"].Enabled);
+                Assert.Equal("Administrador", grupos["mnuGrupo1"].Text);
+            }
         }
 
         /// <summary>
@@ -80,7 +91,7 @@ namespace PriraRix.Tests
             Assert.False(AbrirSplash(Path.Combine(Path.GetTempPath(), "nao_existe_" + Guid.NewGuid().ToString("N") + ".db")));
 
             string arquivo = BaseTeste.CriarBaseDoArquivo(Script);
-            new Dao().ExecuteNonQuery("UPDATE Configuracao SET Versao = '4.0.0'", null);
+            BaseTeste.Executar("UPDATE Configuracao SET Versao = @p0", "4.0.0");
             Assert.True(AbrirSplash(arquivo));
             BaseTeste.Conectar(arquivo);
             Assert.Equal("4.1.0", new clsAtualizaBanco().VerificaVersao());

@@ -25,14 +25,12 @@ namespace PriraRix.Tests
         {
             string script = Path.Combine(BaseTeste.PastaSaida, "Script Banco", "ScriptPriraRixSQlite.sql");
             string origem = BaseTeste.CriarBaseDoArquivo(script);
-            new Dao().ExecuteNonQuery("INSERT INTO Pessoas (Codigo, Nome, Cartao, CodigoPermissaoAcesso, CodigoPerfil, CodigoEmpresa, Foto) " +
-                "VALUES (7, 'Ana', '123', 3, 3, 1, X'0102FF')", null);
-            new Dao().ExecuteNonQuery("INSERT INTO PagamentosPessoas (CodigoPessoa, Valor, DataHora, Observacao) VALUES (7, 12.5, '20240102', NULL)", null);
-            new Dao().ExecuteNonQuery("INSERT INTO Marcacoes (Codigo, CodigoPessoa, Inners, Origem, Complemento, Cartao, DataHora) " +
-                "VALUES (40, 7, 1, 1, 0, '123', '240102080000')", null);
+            BaseTeste.Inserir("Pessoas", "Codigo, Nome, Cartao, CodigoPermissaoAcesso, CodigoPerfil, CodigoEmpresa, Foto", new object[] { 7, "Ana", "123", 3, 3, 1, new byte[] { 1, 2, 0xFF } });
+            BaseTeste.Inserir("PagamentosPessoas", "CodigoPessoa, Valor, DataHora, Observacao", new object[] { 7, 12.5m, "20240102", null });
+            BaseTeste.Inserir("Marcacoes", "Codigo, CodigoPessoa, Inners, Origem, Complemento, Cartao, DataHora", new object[] { 40, 7, 1, 1, 0, "123", "240102080000" });
 
             string destino = BaseTeste.CriarBaseDoArquivo(script);
-            new Dao().ExecuteNonQuery("INSERT INTO PerfilPessoas (Descricao) VALUES ('Só no destino')", null);
+            BaseTeste.Inserir("PerfilPessoas", "Descricao", new object[] { "Só no destino" });
             Conexao conDestino = new Conexao { Servidor = destino, NomeBanco = "SQlite", TipoBanco = 1 };
             Conexao conOrigem = new Conexao { Servidor = origem, NomeBanco = "SQlite", TipoBanco = 1 };
             List<string> tabelas = null;

@@ -29,13 +29,13 @@ namespace PriraRix.Tests
             return string.Join("|", linhas);
         }
 
-        private static Pessoas NovaPessoa(Dao dao, string cartao, int credito)
+        private static Pessoas NovaPessoa(string cartao, int credito)
         {
             Pessoas p = new Pessoas { Nome = "Pessoa " + cartao, NomeDysplay = "P" + cartao, Cartao = cartao, PermissoesAcesso = 2, QtdCredito = credito };
             p.Perfil.Codigo = 3;
             p.Academia.Codigo = 1;
             Assert.True(new Pessoas().Adicionar(p));
-            dao.ExecuteNonQuery("INSERT INTO HorariosPessoasInners (CodigoHorario, CodigoPessoa, CodigoInner) VALUES (1, " + p.Codigo + ", 1)", null);
+            BaseTeste.Inserir("HorariosPessoasInners", "CodigoHorario, CodigoPessoa, CodigoInner", new object[] { 1, p.Codigo, 1 });
             return p;
         }
 
@@ -53,8 +53,8 @@ namespace PriraRix.Tests
             // Cadastrada como biométrica, mas a Inner 2 não tem módulo bio (não está em ModulosBio.txt): a verificação do firmware avisa.
             Inners semModulo = new Inners { Numero = 2, Descricao = "Saída", Qtddigcartao = 14, Leitor1 = TipoLeitor.TOPPROX_ABATRACK_II, Tempoacionamento = 5, Ativo = true, Biometrico = true, TipoBiometria = 1 };
             Assert.True(semModulo.Adicionar(semModulo));
-            Pessoas comCredito = NovaPessoa(dao, "5001", 1);
-            NovaPessoa(dao, "5002", 0);
+            Pessoas comCredito = NovaPessoa("5001", 1);
+            NovaPessoa("5002", 0);
 
             string cartoes = Path.GetTempFileName();
             Environment.SetEnvironmentVariable("PRIRARIX_CARTOES", cartoes);

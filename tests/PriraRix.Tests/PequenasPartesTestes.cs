@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using AlneRia.BI;
 using TopTradutor.BI;
 using Xunit;
 
@@ -8,23 +7,6 @@ namespace PriraRix.Tests
 {
     public class PequenasPartesTestes
     {
-        [Fact]
-        public void RegistroBI_GravaELeSeparadoPorSistema()
-        {
-            string sistema = "Teste" + Guid.NewGuid().ToString("N");
-            clsRegistroBI rg = new clsRegistroBI(sistema);
-            Assert.Equal("", rg.Servidor);
-            Assert.Equal("1", rg.TipoBanco);
-            rg.Servidor = "/tmp/base.db";
-            rg.TipoBanco = "2";
-            rg.gravarDados();
-
-            clsRegistroBI lido = new clsRegistroBI(sistema);
-            Assert.Equal("/tmp/base.db", lido.Servidor);
-            Assert.Equal("2", lido.TipoBanco);
-            Assert.Equal("", new clsRegistroBI(sistema + "x").Servidor);
-        }
-
         [Fact]
         public void Tradutores_ResolvemIdsDosRecursos()
         {

@@ -66,7 +66,7 @@ namespace PriraRix.Tests
         [Fact]
         public void ExportaExcluiEImporta_LinhaBoaVoltaComHistoricoELinhaRuimListada()
         {
-            Dao dao = CriarBase();
+            CriarBase();
             Pessoas joao = NovaPessoa("João Araújo", "1001", 7);
             NovaPessoa("Maria", "1002", 0);
             string arquivo = Path.Combine(Path.GetTempPath(), "pessoas_" + Guid.NewGuid().ToString("N") + ".csv");
@@ -85,8 +85,8 @@ namespace PriraRix.Tests
             Assert.Equal(new[] { "O cartão: 1002 já existe no sistema.", "O perfil: 99 não está cadastrado no sistema." }, erros);
             Pessoas importado = new Pessoas().ListarPessoas("1001").Single();
             Assert.Equal(new object[] { "Joao Araujo", 7 }, new object[] { importado.Nome, importado.QtdCredito });
-            Assert.True(dao.VerificaExistencia("SELECT * FROM HistoricoCredito WHERE CodigoPessoa = " + importado.Codigo + " AND Quantidade = 7 AND Cartao = '1001'"));
-            Assert.False(dao.VerificaExistencia("SELECT * FROM Pessoas WHERE Cartao = '1003'"));
+            Assert.True(BaseTeste.Existe("SELECT * FROM HistoricoCredito WHERE CodigoPessoa = @p0 AND Quantidade = @p1 AND Cartao = @p2", importado.Codigo, 7, "1001"));
+            Assert.False(BaseTeste.Existe("SELECT * FROM Pessoas WHERE Cartao = @p0", "1003"));
         }
 
         [Fact]
@@ -105,7 +105,7 @@ namespace PriraRix.Tests
         [Fact]
         public void Creditos_SomaESubtraiGravandoHistoricoESaldoNegativoRecusado()
         {
-            Dao dao = CriarBase();
+            CriarBase();
             Pessoas p = NovaPessoa("Ana", "2001", 2);
             Queue<string> digitar = new Queue<string>(new[] { "5", "9", "3" });
             List<string> mensagens = BaseTeste.Responder(() => { new frmPessoasCredito(p, true); new frmPessoasCredito(p, true); }, f =>
@@ -118,9 +118,9 @@ namespace PriraRix.Tests
 
             Assert.Equal(new[] { "Não é permitido que a quantidade de créditos da pessoa fique com valores negativos." }, mensagens);
             Assert.Equal(4, new Pessoas().consultar(p.Codigo).QtdCredito);
-            Assert.True(dao.VerificaExistencia("SELECT * FROM HistoricoCredito WHERE CodigoPessoa = " + p.Codigo + " AND Quantidade = 5 AND TipoEntrada = 'Manual'"));
-            Assert.True(dao.VerificaExistencia("SELECT * FROM HistoricoCredito WHERE CodigoPessoa = " + p.Codigo + " AND Quantidade = -3"));
-            Assert.False(dao.VerificaExistencia("SELECT * FROM HistoricoCredito WHERE Quantidade = -9"));
+            Assert.True(BaseTeste.Existe("SELECT * FROM HistoricoCredito WHERE CodigoPessoa = @p0 AND Quantidade = @p1 AND TipoEntrada = @p2", p.Codigo, 5, "Manual"));
+            Assert.True(BaseTeste.Existe("SELECT * FROM HistoricoCredito WHERE CodigoPessoa = @p0 AND Quantidade = @p1", p.Codigo, -3));
+            Assert.False(BaseTeste.Existe("SELECT * FROM HistoricoCredito WHERE Quantidade = @p0", -9));
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using BrasaRa.DA;
 using PriraRix.Negocios;
 using Xunit;
 using Status = EasyInnerSDK.Entity.Enumeradores.StatusPessoasPemissaoAcesso;
@@ -11,12 +10,9 @@ namespace PriraRix.Tests
 {
     public class PessoasTestes
     {
-        private class Dao : AcessoBanco { }
-
-        private static Dao CriarBase()
+        private static void CriarBase()
         {
             BaseTeste.CriarBaseDoArquivo(Path.Combine(BaseTeste.PastaSaida, "Script Banco", "ScriptPriraRixSQlite.sql"));
-            return new Dao();
         }
 
         private static Pessoas NovaPessoa(string cartao, int permissao)
@@ -33,15 +29,15 @@ namespace PriraRix.Tests
             return propriedades.Select(n => item.GetType().GetProperty(n).GetValue(item, null)).ToArray();
         }
 
-        private static void Ligar(Dao dao, int horario, Pessoas p, int inner)
+        private static void Ligar(int horario, Pessoas p, int inner)
         {
-            dao.ExecuteNonQuery("INSERT INTO HorariosPessoasInners (CodigoHorario, CodigoPessoa, CodigoInner) VALUES (" + horario + ", " + p.Codigo + ", " + inner + ")", null);
+            BaseTeste.Inserir("HorariosPessoasInners", "CodigoHorario, CodigoPessoa, CodigoInner", new object[] { horario, p.Codigo, inner });
         }
 
         [Fact]
         public void Cadastro_IncluiConsultaAlteraEExcluiComBilhetesEDados()
         {
-            Dao dao = CriarBase();
+            CriarBase();
             Pessoas p = NovaPessoa("1001", 2);
             p.QtdCredito = 5;
             p.DataInicio = new DateTime(2024, 1, 10);
@@ -49,7 +45,7 @@ namespace PriraRix.Tests
             p.PessoaSemBio = true;
             Assert.True(p.Atualizar(p));
             Assert.True(p.Codigo > 0);
-            Assert.True(dao.VerificaExistencia("SELECT * FROM Pessoas WHERE DataFim = '20240220000000' AND QtdCredito = 5"));
+            Assert.True(BaseTeste.Existe("SELECT * FROM Pessoas WHERE DataFim = @p0 AND QtdCredito = @p1", "20240220000000", 5));
 
             Pessoas lida = new Pessoas().consultar(p.Codigo);
             Assert.Equal(new object[] { "Pessoa 1001", "P1001", "1001", "M1001", 3, "Aluno", 1, new DateTime(2024, 2, 20) },
@@ -67,14 +63,14 @@ namespace PriraRix.Tests
             Assert.False(p.VerificaBilhetesExclusao(p.Codigo));
             Assert.False(p.VerificaDadosExclusao(p.Codigo));
             new clsAcessos().Adicionar(new clsAcessos { CodigoPessoa = p.Codigo, Inners = 1, Cartao = "1001", Datahora = "240101080000" });
-            Ligar(dao, 1, p, 1);
+            Ligar(1, p, 1);
             Assert.True(p.VerificaBilhetesExclusao(p.Codigo));
             Assert.True(p.VerificaDadosExclusao(p.Codigo));
 
             p.ExcluirBilhetes(p.Codigo);
             Assert.False(p.VerificaBilhetesExclusao(p.Codigo));
             Assert.True(p.Excluir(p.Codigo));
-            Assert.False(dao.VerificaExistencia("SELECT * FROM HorariosPessoasInners WHERE CodigoPessoa = " + p.Codigo));
+            Assert.False(BaseTeste.Existe("SELECT * FROM HorariosPessoasInners WHERE CodigoPessoa = @p0", p.Codigo));
             Assert.Equal(0, new Pessoas().consultar(p.Codigo).Codigo);
         }
 
@@ -106,12 +102,12 @@ namespace PriraRix.Tests
         [Fact]
         public void Buscar_DecideOAcessoDeCadaPessoaNoInner()
         {
-            Dao dao = CriarBase();
-            dao.ExecuteNonQuery("INSERT INTO Inners (Numero, Descricao, ControlaEntradas) VALUES (1, 'Catraca 1', 1), (2, 'Catraca 2', 0)", null);
+            CriarBase();
+            BaseTeste.Inserir("Inners", "Numero, Descricao, ControlaEntradas", new object[] { 1, "Catraca 1", 1 }, new object[] { 2, "Catraca 2", 0 });
             string[] fora = DateTime.Now.Hour >= 2 ? new[] { "0000", "0100" } : new[] { "2200", "2300" };
             int dia = (int)DateTime.Now.DayOfWeek;
-            dao.ExecuteNonQuery("INSERT INTO Horarios (Codigo, Descricao) VALUES (2, 'Fora')", null);
-            dao.ExecuteNonQuery("INSERT INTO Faixas (CodHorario, DiaSemana, Faixa, Horario) VALUES (2, " + dia + ", 1, '" + fora[0] + "'), (2, " + dia + ", 2, '" + fora[1] + "')", null);
+            BaseTeste.Inserir("Horarios", "Codigo, Descricao", new object[] { 2, "Fora" });
+            BaseTeste.Inserir("Faixas", "CodHorario, DiaSemana, Faixa, Horario", new object[] { 2, dia, 1, fora[0] }, new object[] { 2, dia, 2, fora[1] });
 
             Pessoas liberado = NovaPessoa("3001", 3);
             Pessoas bloqueado = NovaPessoa("3002", 4);
@@ -130,8 +126,8 @@ namespace PriraRix.Tests
             limite.QtdEntradaDia = 1;
             limite.Atualizar(limite);
             foreach (Pessoas p in new[] { liberado, bloqueado, semCredito, vencido, emDia, limite })
-                Ligar(dao, 1, p, 1);
-            Ligar(dao, 2, foraHorario, 1);
+                Ligar(1, p, 1);
+            Ligar(2, foraHorario, 1);
 
             Func<string, int, Status> status = (cartao, inner) => new Pessoas().buscar(cartao, inner).StatusPermissao;
             Assert.Equal(Status.Liberado, status("3001", 1));

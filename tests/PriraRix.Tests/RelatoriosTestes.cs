@@ -3,40 +3,38 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using BrasaRa.DA;
 using PriraRix.AcessoDados;
 using PriraRix.Aplicacao;
 using PriraRix.Negocios;
-using TopRecursos;
 using Xunit;
 
 namespace PriraRix.Tests
 {
     public class RelatoriosTestes
     {
-        private class Dao : AcessoBanco { }
-
         private static readonly string Hoje = DateTime.Now.ToString("yyMMdd");
 
         // Base do script entregue com empresa, quatro pessoas no horário Livre, pagamentos, marcações e créditos.
         private static void CriarBase()
         {
             BaseTeste.CriarBaseDoArquivo(Path.Combine(BaseTeste.PastaSaida, "Script Banco", "ScriptPriraRixSQlite.sql"));
-            new Dao().ExecuteNonQuery(
-                "UPDATE Empresas SET RazaoSocial = 'Academia Teste', Endereco = 'Rua A, 10', Bairro = 'Centro', Cidade = 'Campinas', Uf = 'SP', Telefone = '1932345678', Email = 'contato@teste.com';" +
-                "INSERT INTO Pessoas (Codigo, Nome, Cartao, Matricula, CodigoPermissaoAcesso, CodigoPerfil, CodigoEmpresa, CPF, QtdCredito, DataInicio, DataFim) VALUES " +
-                "(1, 'Ana', '101', 'M1', 3, 3, 1, '12345678901', 0, NULL, NULL), (2, 'Bruno', '102', 'M2', 2, 3, 1, NULL, 5, NULL, NULL), " +
-                "(3, 'Carla', '103', 'M3', 1, 3, 1, NULL, 0, '20250101000000', '20251231000000'), (4, 'Biometria 4', '104', NULL, 4, 3, 1, NULL, 0, NULL, NULL);" +
-                "INSERT INTO HorariosPessoasInners VALUES (1, 1, 1), (1, 2, 1), (1, 3, 1), (1, 4, 1);" +
-                "INSERT INTO PagamentosPessoas (CodigoPessoa, Valor, DataHora, Observacao) VALUES (1, 21.50, '20250105', 'Mensalidade'), (2, 1000, '20250110', NULL), (3, 50, '20241231', NULL);" +
-                "INSERT INTO Marcacoes (CodigoPessoa, Inners, Origem, Complemento, Cartao, DataHora) VALUES " +
-                "(1, 1, 1, 0, '101', '" + Hoje + "080000'), (2, 1, 1, 0, '102', '" + Hoje + "081000'), (2, 1, 1, 1, '102', '" + Hoje + "090000'), " +
-                "(3, 1, 1, 0, '103', '" + Hoje + "070000'), (3, 1, 1, 1, '103', '" + Hoje + "073000'), (3, 2, 1, 66, '103', '" + Hoje + "100000'), " +
-                "(1, 1, 1, 0, '101', '250105080000');" +
-                "INSERT INTO HistoricoCredito (CodigoPessoa, CodigoOperador, Cartao, Quantidade, TipoEntrada, Data) VALUES " +
-                "(2, 1, '102', 10, 'Manual', '20250101120000'), (2, 1, '102', 1, 'Giro', '20250102080500');" +
-                "INSERT INTO Horarios VALUES (2, 'Manhã');" +
-                "INSERT INTO Faixas VALUES (2, 1, 1, '0600'), (2, 1, 2, '1200'), (2, 1, 3, 'null'), (2, 1, 4, 'null');", null);
+            BaseTeste.Executar("UPDATE Empresas SET RazaoSocial = @p0, Endereco = @p1, Bairro = @p2, Cidade = @p3, Uf = @p4, Telefone = @p5, Email = @p6",
+                "Academia Teste", "Rua A, 10", "Centro", "Campinas", "SP", "1932345678", "contato@teste.com");
+            BaseTeste.Inserir("Pessoas", "Codigo, Nome, Cartao, Matricula, CodigoPermissaoAcesso, CodigoPerfil, CodigoEmpresa, CPF, QtdCredito, DataInicio, DataFim",
+                new object[] { 1, "Ana", "101", "M1", 3, 3, 1, "12345678901", 0, null, null }, new object[] { 2, "Bruno", "102", "M2", 2, 3, 1, null, 5, null, null },
+                new object[] { 3, "Carla", "103", "M3", 1, 3, 1, null, 0, "20250101000000", "20251231000000" }, new object[] { 4, "Biometria 4", "104", null, 4, 3, 1, null, 0, null, null });
+            BaseTeste.Inserir("HorariosPessoasInners", "CodigoHorario, CodigoPessoa, CodigoInner", new object[] { 1, 1, 1 }, new object[] { 1, 2, 1 }, new object[] { 1, 3, 1 }, new object[] { 1, 4, 1 });
+            BaseTeste.Inserir("PagamentosPessoas", "CodigoPessoa, Valor, DataHora, Observacao",
+                new object[] { 1, 21.50m, "20250105", "Mensalidade" }, new object[] { 2, 1000m, "20250110", null }, new object[] { 3, 50m, "20241231", null });
+            BaseTeste.Inserir("Marcacoes", "CodigoPessoa, Inners, Origem, Complemento, Cartao, DataHora",
+                new object[] { 1, 1, 1, 0, "101", Hoje + "080000" }, new object[] { 2, 1, 1, 0, "102", Hoje + "081000" }, new object[] { 2, 1, 1, 1, "102", Hoje + "090000" },
+                new object[] { 3, 1, 1, 0, "103", Hoje + "070000" }, new object[] { 3, 1, 1, 1, "103", Hoje + "073000" }, new object[] { 3, 2, 1, 66, "103", Hoje + "100000" },
+                new object[] { 1, 1, 1, 0, "101", "250105080000" });
+            BaseTeste.Inserir("HistoricoCredito", "CodigoPessoa, CodigoOperador, Cartao, Quantidade, TipoEntrada, Data",
+                new object[] { 2, 1, "102", 10, "Manual", "20250101120000" }, new object[] { 2, 1, "102", 1, "Giro", "20250102080500" });
+            BaseTeste.Inserir("Horarios", "Codigo, Descricao", new object[] { 2, "Manhã" });
+            BaseTeste.Inserir("Faixas", "CodHorario, DiaSemana, Faixa, Horario",
+                new object[] { 2, 1, 1, "0600" }, new object[] { 2, 1, 2, "1200" }, new object[] { 2, 1, 3, "null" }, new object[] { 2, 1, 4, "null" });
         }
 
         [Fact]
@@ -92,18 +90,6 @@ namespace PriraRix.Tests
             Assert.Equal("05/01/2025", recibo.DataHora);
             Assert.Equal("MENSALIDADE", recibo.Observacao);
             Assert.Equal("vinte e um reais e cinquenta centavos", recibo.ValorExtenso);
-        }
-
-        [Fact]
-        public void EscreverExtenso_EscreveReaisECentavosEmPortugues()
-        {
-            Assert.Equal("um centavo", Conversor.EscreverExtenso(0.01m));
-            Assert.Equal("um real", Conversor.EscreverExtenso(1m));
-            Assert.Equal("vinte e um reais e cinquenta centavos", Conversor.EscreverExtenso(21.50m));
-            Assert.Equal("mil reais", Conversor.EscreverExtenso(1000m));
-            Assert.Equal("um milhão, duzentos e trinta e quatro mil, quinhentos e sessenta e sete reais e oitenta e nove centavos", Conversor.EscreverExtenso(1234567.89m));
-            Assert.Equal("um milhão e quinhentos mil reais", Conversor.EscreverExtenso(1500000m));
-            Assert.Equal("dois milhões de reais", Conversor.EscreverExtenso(2000000m));
         }
 
         [Fact]

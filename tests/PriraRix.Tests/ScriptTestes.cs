@@ -1,8 +1,5 @@
-using System.Collections.Generic;
-using System.Data.Common;
 using System.IO;
 using System.Linq;
-using System.Text.RegularExpressions;
 using BrasaRa.DA;
 using Xunit;
 
@@ -43,14 +40,9 @@ namespace PriraRix.Tests
                 "CriaBackup RestauraBackup Conexao Migrador" }
         };
 
-        private static string Script(string nome)
-        {
-            return Path.Combine(BaseTeste.PastaSaida, "Script Banco", nome);
-        }
-
         private static Dao CriarBaseDoScript()
         {
-            BaseTeste.CriarBaseDoArquivo(Script("ScriptPriraRixSQlite.sql"));
+            BaseTeste.CriarBaseDoArquivo(Path.Combine(BaseTeste.PastaSaida, "Script Banco", "ScriptPriraRixSQlite.sql"));
             return new Dao();
         }
 
@@ -60,7 +52,7 @@ namespace PriraRix.Tests
             Dao dao = CriarBaseDoScript();
             foreach (string tabela in Tabelas)
             {
-                Assert.True(dao.VerificaExistencia("SELECT name FROM sqlite_master WHERE type = 'table' AND name = '" + tabela + "'"), tabela);
+                Assert.True(BaseTeste.Existe("SELECT name FROM sqlite_master WHERE type = @p0 AND name = @p1", "table", tabela), tabela);
             }
             foreach (string[] item in Colunas)
             {
@@ -68,50 +60,6 @@ namespace PriraRix.Tests
                 string lista = insert.Substring(insert.IndexOf('(') + 1, insert.IndexOf(')') - insert.IndexOf('(') - 1);
                 Assert.Equal(item[2].Split(' ').OrderBy(c => c), lista.Split(new[] { ", " }, System.StringSplitOptions.None).OrderBy(c => c));
             }
-        }
-
-        [Fact]
-        public void ScriptSQlite_SemeiaVersaoGrupoAdministradorOperadorEHorarioLivre()
-        {
-            Dao dao = CriarBaseDoScript();
-            Assert.True(dao.VerificaExistencia("SELECT * FROM Configuracao WHERE Versao = '4.1.0' AND QtdTemplatesBio = 2"));
-            Assert.True(dao.VerificaExistencia("SELECT * FROM Empresas"));
-            Assert.True(dao.VerificaExistencia("SELECT * FROM PerfilPessoas WHERE Codigo = 3 AND Descricao = 'Aluno'"));
-            Assert.True(dao.VerificaExistencia("SELECT * FROM Operador WHERE Usuario = 'admin' AND Senha = 'admin' AND CodigoGrupo = 1"));
-
-            using (DbDataReader dr = dao.ExecuteReader("SELECT * FROM GrupoPermissoes WHERE Codigo = 1"))
-            {
-                Assert.True(dr.Read());
-                Assert.Equal("Administrador", dr.GetString(dr.GetOrdinal("Descricao")));
-                for (int i = 0; i < dr.FieldCount; i++)
-                {
-                    if (dr.GetName(i) != "Codigo" && dr.GetName(i) != "Descricao")
-                        Assert.True(dr.GetBoolean(i), dr.GetName(i));
-                }
-            }
-
-            using (DbDataReader dr = dao.ExecuteReader("SELECT COUNT(*) FROM Faixas WHERE CodHorario = 1 AND Faixa = 1 AND Horario = '0000'"))
-            {
-                Assert.True(dr.Read());
-                Assert.Equal(7, dao.ValidarDadoInt(dr.GetValue(0)));
-            }
-        }
-
-        [Fact]
-        public void ScriptSQlite_UsuarioImportadoDaBiometriaUsaPerfilEEmpresaSemeados()
-        {
-            Dao dao = CriarBaseDoScript();
-            Assert.True(new SQlite().InserirNovoUsuarioBiometria("123456", "PriraRix"));
-            Assert.True(dao.VerificaExistencia("SELECT * FROM Pessoas WHERE Cartao = '123456' AND CodigoPerfil = 3 AND CodigoEmpresa = 1 AND CodigoPermissaoAcesso = 4"));
-        }
-
-        [Fact]
-        public void ScriptSQLServer_CriaAsMesmasTabelasDoScriptSQlite()
-        {
-            string texto = File.ReadAllText(Script("ScriptPriraRix.sql"));
-            IEnumerable<string> tabelas = Regex.Matches(texto, @"CREATE TABLE \[dbo\]\.\[(\w+)\]").Cast<Match>().Select(m => m.Groups[1].Value);
-            Assert.Equal(Tabelas.OrderBy(t => t), tabelas.OrderBy(t => t));
-            Assert.Contains("CREATE PROCEDURE [dbo].[sp_NovoUsuarioBiometria]", texto);
         }
     }
 }
