@@ -414,11 +414,13 @@ namespace EasyInnerSDK
         public static int RespostaModeloBio(int numero, byte[] modelo)
         {
             int ret = SolicitarModeloBio(numero);
-            if (ret == OK && Modulo(numero).modeloPlaca == null)
+            if (ret != OK)
+                return ret;
+            string placa = Modulo(numero).modeloPlaca;
+            if (placa == null)
                 return ERRO;
-            if (ret == OK)
-                Encoding.ASCII.GetBytes(Modulo(numero).modeloPlaca, 0, 4, modelo, 0);
-            return ret;
+            Encoding.ASCII.GetBytes(placa, 0, 4, modelo, 0);
+            return OK;
         }
         #endregion
     }

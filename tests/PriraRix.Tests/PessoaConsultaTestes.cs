@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using BrasaRa.DA;
 using PriraRix.Aplicacao;
 using PriraRix.Negocios;
 using PriraRix.Operadores;
@@ -15,13 +14,10 @@ namespace PriraRix.Tests
     // As ações da consulta de pessoas pela própria tela: exportar e importar CSV, créditos com histórico.
     public class PessoaConsultaTestes
     {
-        private class Dao : AcessoBanco { }
-
-        private static Dao CriarBase()
+        private static void CriarBase()
         {
             BaseTeste.CriarBaseDoArquivo(Path.Combine(BaseTeste.PastaSaida, "Script Banco", "ScriptPriraRixSQlite.sql"));
             clsOperadorAtivo.CodOperador = 1;
-            return new Dao();
         }
 
         private static Pessoas NovaPessoa(string nome, string cartao, int creditos)
@@ -92,14 +88,14 @@ namespace PriraRix.Tests
         [Fact]
         public void Importacao_ArquivoComPrimeiraLinhaForaDoPadraoRecusado()
         {
-            Dao dao = CriarBase();
+            CriarBase();
             string arquivo = Path.GetTempFileName() + ".csv";
             File.WriteAllText(arquivo, "Nome;Cartao;Perfil\nAna;1001;3\n");
 
             List<string> mensagens = Acao("GerarImportacao", arquivo, new List<string>());
 
             Assert.Equal(new[] { "Não foi possível importar os dados.\nO arquivo selecionado está fora do padrão do sistema." }, mensagens);
-            Assert.False(dao.VerificaExistencia("SELECT * FROM Pessoas"));
+            Assert.False(BaseTeste.Existe("SELECT * FROM Pessoas"));
         }
 
         [Fact]
