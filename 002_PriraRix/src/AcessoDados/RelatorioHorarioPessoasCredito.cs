@@ -37,7 +37,7 @@ namespace PriraRix.AcessoDados
 		
 		private string _CartaoPessoa;
 
-		private int _QtdeCredito;
+		private int? _QtdeCredito;
 
 		private string _TipoEnttrada;
 
@@ -155,13 +155,13 @@ namespace PriraRix.AcessoDados
 		{
 			get
 			{
-				return this._QtdeCredito;
+				return this._QtdeCredito ?? 0;
 			}
 			set
 			{
 				// This is an int column, so an unset row reads 0, and assigning 0 on a fresh
 				// instance raises no events.
-				if ((this._QtdeCredito != value))
+				if (((this._QtdeCredito ?? 0) != value))
 				{
 					this.SendPropertyChanging();
 					this._QtdeCredito = value;
