@@ -41,6 +41,7 @@ namespace PriraRix.Aplicacao
             }
             catch (Exception erro)
             {
+                aberto = false;
                 MessageTop.Show(erro.Message, "Grupo de Permissões.", MessageTop.Tipo.ok, this);
             }
         }
