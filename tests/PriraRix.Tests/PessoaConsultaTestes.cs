@@ -75,7 +75,8 @@ namespace PriraRix.Tests
             Assert.StartsWith("Joao Araujo;;1001;M1001;2;3;", linhas[1]);
 
             Assert.True(joao.Excluir(joao.Codigo));
-            File.AppendAllText(arquivo, "Carla;;1003;M1003;2;99;;;;;;;;;;;5;;;;1;0;0;0\n", Encoding.GetEncoding(1252));
+            // A linha em branco no fim do arquivo é pulada.
+            File.AppendAllText(arquivo, "Carla;;1003;M1003;2;99;;;;;;;;;;;5;;;;1;0;0;0\n\n", Encoding.GetEncoding(1252));
             Assert.Equal(new string[0], Acao("GerarImportacao", arquivo, erros));
 
             Assert.Equal(new[] { "O cartão: 1002 já existe no sistema.", "O perfil: 99 não está cadastrado no sistema." }, erros);

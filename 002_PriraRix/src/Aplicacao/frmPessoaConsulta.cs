@@ -260,6 +260,8 @@ namespace PriraRix.Aplicacao
                                                         + "\n" + "O arquivo selecionado está fora do padrão do sistema.", "Cadastro de Pessoas.", MessageTop.Tipo.ok, this);
                                 return;
                             }
+                            else
+                                continue;
                         
                         if (!linhas[0].Equals("Nome") && !linhas[5].Equals("") && !Utils.Sonumeros(linhas[2]).Equals(""))
                         {
@@ -370,7 +372,7 @@ namespace PriraRix.Aplicacao
                 pessoa.Adicionar(lista[c]);
                 GravarHistorico(lista[c].QtdCredito);
 
-                lblstatusImportacao.Text = " Pessoas importadas: " + c;
+                lblstatusImportacao.Text = " Pessoas importadas: " + (c + 1);
                 Application.DoEvents();
             }
         }
