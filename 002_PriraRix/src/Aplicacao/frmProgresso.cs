@@ -256,6 +256,7 @@ namespace PriraRix.Aplicacao
 
                         string versaoAtual = atualizaBase.VerificaVersao();
                         atualizaBase.AtualizaVersao(versaoAtual);
+                        this.funcionou = true;
                         break;
 
                     case TipoProgresso.ExportarPessoas:
