@@ -518,7 +518,8 @@ namespace PriraRix.Aplicacao
             cboNome.DisplayMember = "Nome";
             cboNome.ValueMember = "Codigo";
 
-            chklPerfilAcesso.SetItemChecked(1, true);
+            if (chklPerfilAcesso.Items.Count > 1)
+                chklPerfilAcesso.SetItemChecked(1, true);
             chklPermissaoAcesso.SetItemChecked(3, true);
         }
         /// <summary>
