@@ -27,7 +27,7 @@ namespace PriraRix
             {
                 TripleDES.Key = MD5Hash(key);
                 TripleDES.Mode = CipherMode.ECB;
-                byte[] buff = System.Text.Encoding.ASCII.GetBytes(stringToEncrypt);
+                byte[] buff = System.Text.Encoding.UTF8.GetBytes(stringToEncrypt);
                 return Convert.ToBase64String(TripleDES.CreateEncryptor().TransformFinalBlock(buff, 0, buff.Length));
             }
             catch (Exception)
@@ -45,7 +45,7 @@ namespace PriraRix
                     TripleDES.Key = MD5Hash(key);
                     TripleDES.Mode = CipherMode.ECB;
                     byte[] buff = Convert.FromBase64String(encryptedString);
-                    return System.Text.Encoding.ASCII.GetString(TripleDES.CreateDecryptor().TransformFinalBlock(buff, 0, buff.Length));
+                    return System.Text.Encoding.UTF8.GetString(TripleDES.CreateDecryptor().TransformFinalBlock(buff, 0, buff.Length));
                 }
                 else
                     return string.Empty;
