@@ -31,6 +31,8 @@ namespace EasyInnerSDK.OnLine
 
         private Boolean _SincronizarListaOFF = false;
 
+        private Boolean _reiniciarMaquina = false;
+
         private List<Usuario> _lstUsuarios = new List<Usuario>();
 
         public List<Usuario> LstUsuarios
@@ -460,6 +462,7 @@ namespace EasyInnerSDK.OnLine
                 {
                     Ativa = false;
                     msg.Exec = "Não foi possível tentar abrir a porta de comunicação.";
+                    EnviaEvento();
                 }
                 #endregion
 
@@ -468,8 +471,10 @@ namespace EasyInnerSDK.OnLine
             }
             catch (Exception e)
             {
+                EasyInner.FecharPortaComunicacao();
                 Ativa = false;
                 msg.Exec = "Não foi possível, pois: " + e.Message + " traço"+ e.StackTrace;
+                EnviaEvento();
             }
         }
         #endregion
@@ -513,6 +518,7 @@ namespace EasyInnerSDK.OnLine
 
                 EnviaEvento();
                 InnerAtual.EstadoAtual = EstadosInner.ESTADO_RECEBER_INFORMACOES_INNER;
+                InnerAtual.CountFail = 0;
                 
             }
             else
@@ -960,7 +966,7 @@ namespace EasyInnerSDK.OnLine
                 {
                     msg.LimparMensagem();
                     msg.Numero = InnerAtual.Numero.ToString();
-                    msg.Status = EstadosInner.ESTADO_ENVIAR_CFG_OFFLINE;
+                    msg.Status = EstadosInner.ESTADO_ENVIAR_CFG_ONLINE;
                     EnviaEvento();
 
                     int Ret = -1;
@@ -1352,7 +1358,7 @@ namespace EasyInnerSDK.OnLine
 
                     if (InnerAtual.CartaoProcessado != "")
                         InnerAtual.EstadoAtual = EstadosInner.ESTADO_VALIDAR_ACESSO;
-                    else
+                    else if (InnerAtual.EstadoAtual != EstadosInner.ESTADO_VERIFICAR_PLACA_FIM)
                         InnerAtual.EstadoAtual = EstadosInner.ESTADO_ENVIAR_MSG_PADRAO;
 
                     
@@ -1745,7 +1751,7 @@ namespace EasyInnerSDK.OnLine
                             }
                             else
                             {
-                                Ret = EasyInner.LiberarCatracaEntradaInvertida(InnerAtual.Numero);
+                                Ret = EasyInner.LiberarCatracaSaidaInvertida(InnerAtual.Numero);
                             }
                             break;
                         case 8:
@@ -2179,9 +2185,13 @@ namespace EasyInnerSDK.OnLine
         {
             try
             {
-                AtualizarListaInners();
-                Ativa = true;
-                MaquinaOnline();
+                do
+                {
+                    _reiniciarMaquina = false;
+                    AtualizarListaInners();
+                    Ativa = true;
+                    MaquinaOnline();
+                } while (_reiniciarMaquina);
             }
             catch (Exception e)
             {
@@ -2309,7 +2319,7 @@ namespace EasyInnerSDK.OnLine
                 EnviaEvento();
             }
             SincronizarListaOFF = false;
-            IniciarMaquina();
+            _reiniciarMaquina = true;
         }
         #endregion
 
@@ -2540,6 +2550,10 @@ namespace EasyInnerSDK.OnLine
                     }
                 }
             }
+            else if (Math.Abs(DateTime.Now.Subtract(InnerAtual.TempoAguarde).TotalSeconds) > 5)
+            {
+                InnerAtual.EstadoAtual = EstadosInner.ESTADO_RECONECTAR;
+            }
         }
 
 
@@ -2557,6 +2571,16 @@ namespace EasyInnerSDK.OnLine
             if (Ret == 0)
             {
                 InnerAtual.EstadoAtual = EstadosInner.ESTADO_ENVIAR_CFG_ONLINE;
+                InnerAtual.CountFail = 0;
+            }
+            else
+            {
+                InnerAtual.CountFail++;
+                if (InnerAtual.CountFail > 4)
+                {
+                    InnerAtual.EstadoAtual = EstadosInner.ESTADO_RECONECTAR;
+                    InnerAtual.CountFail = 0;
+                }
             }
 
 
