@@ -72,7 +72,7 @@ namespace PriraRix.Negocios
             _arquivo.AddSection("bancodedados").AddKey("servidor").Value = Crypto.Encrypt(servidor);
             _arquivo.AddSection("bancodedados").AddKey("usuario").Value = Crypto.Encrypt(usuario);
             _arquivo.AddSection("bancodedados").AddKey("senha").Value = Crypto.Encrypt(senha);
-            _arquivo.AddSection("Monitoramento"); 
+            _arquivo.AddSection("Monitoramento").AddKey("Iniciar").Value = iniciarMonitoramento ? "1" : "0";
 
             _arquivo.Save();
 
