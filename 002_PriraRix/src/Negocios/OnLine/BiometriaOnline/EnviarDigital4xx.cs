@@ -63,6 +63,7 @@ namespace PriraRix.Negocios.OnLine.BiometriaOnline
             }
 
 
+            if (ret == RetornoBIO.COMANDO_OK)
             do
             {
                 Thread.Sleep(30);
