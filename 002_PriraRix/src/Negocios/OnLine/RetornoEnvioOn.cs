@@ -31,7 +31,8 @@ namespace PriraRix.Negocios.OnLine
             if (InnerAtual.VersaoFirmware.VersaoAlta < 5)
             {
                 ConstruirRetornosBio(Key);  
-                return RetornosBio[Key];                
+                int retorno;
+                return RetornosBio.TryGetValue(Key, out retorno) ? retorno : -1;
             }
             else
             {   
@@ -40,7 +41,8 @@ namespace PriraRix.Negocios.OnLine
                 {
                     RetornoBioOnline();
                     ConstruirRetornosBio(InnerAtual.RetornoBioOn);
-                    return RetornosBio[InnerAtual.RetornoBioOn]; 
+                    int retorno;
+                    return RetornosBio.TryGetValue(InnerAtual.RetornoBioOn, out retorno) ? retorno : -1;
                 }
                 else
                 {
@@ -165,7 +167,7 @@ namespace PriraRix.Negocios.OnLine
         }
         private int RetornoBio_NumCartaoNaoEncontrado(int Key)
         {
-            if (Key == 2122 || Key == 5)
+            if (Key == 132 || Key == 5)
             {
                 msg.Numero = InnerAtual.Numero.ToString();
                 msg.Cartao = InnerAtual.PessoasInnerON[0].Cartao;
