@@ -22,9 +22,9 @@ namespace PriraRix.Negocios
     public class clsAtualizaBanco : AcessoBanco
     {
         /// <summary>
-        /// Returns the Versao of the first Configuracao row, or "1.0.0" when there is no row or the
-        /// read throws, so an unreadable or empty version table is treated as the oldest schema and
-        /// receives the full migration chain.
+        /// Returns the Versao of the first Configuracao row, or "1.0.0" when there is no row, so an
+        /// empty version table is treated as the oldest schema and receives the full migration
+        /// chain; a read that throws is reported as an exception.
         /// </summary>
         public String VerificaVersao()
         {
@@ -56,9 +56,9 @@ namespace PriraRix.Negocios
                 catch (Exception ex)
                 {
                     // Any failure of the query itself, for example a missing Versao column, lands
-                    // here and also yields 1.0.0 rather than an exception.
+                    // here and is passed on rather than read as 1.0.0.
                     System.Console.WriteLine(ex.Message);
-                    return "1.0.0";
+                    throw;
                 }
             }
             catch (Exception ex)
@@ -473,7 +473,7 @@ namespace PriraRix.Negocios
                 " IniciarMonitoramento ",
                 
                 "IF EXISTS( SELECT * FROM PRIRARIX.INFORMATION_SCHEMA.COLUMNS " +
-                " where UPPER(TABLE_NAME) = UPPER('Configuracao') " +
+                " where UPPER(TABLE_NAME) = UPPER('Empresas') " +
                 " AND UPPER(COLUMN_NAME) = UPPER('DataCadastro')) " +
                 " ALTER TABLE Empresas DROP COLUMN DataCadastro ",
 
