@@ -173,9 +173,11 @@ namespace PriraRix.Negocios
                     cmd.Parameters.Add(ConexaoDao.getInstance().Provedor.Parametro("@Bairro", empresa.bairro));
                     cmd.Parameters.Add(ConexaoDao.getInstance().Provedor.Parametro("@Cep", empresa.cep));
                     cmd.Parameters.Add(ConexaoDao.getInstance().Provedor.Parametro("@Cnpj", empresa.cnpj));
+                    cmd.Parameters.Add(ConexaoDao.getInstance().Provedor.Parametro("@Cidade", empresa.municipio));
                     cmd.Parameters.Add(ConexaoDao.getInstance().Provedor.Parametro("@Uf", empresa.Uf));
                     cmd.Parameters.Add(ConexaoDao.getInstance().Provedor.Parametro("@Telefone", empresa.telefone1));
                     cmd.Parameters.Add(ConexaoDao.getInstance().Provedor.Parametro("@Fax", empresa.fax));
+                    cmd.Parameters.Add(ConexaoDao.getInstance().Provedor.Parametro("@Email", empresa.email));
                     cmd.Parameters.Add(ConexaoDao.getInstance().Provedor.Parametro("@Obs", empresa.Obs));
                     cmd.Parameters.Add(ValidaParImage("@Foto", empresa.foto));
                     
