@@ -272,10 +272,10 @@ namespace PriraRix.Negocios
                             faixa.diaSemana = NrDiaSemana;
                             faixa.faixa = NrFaixa;
                             faixa.hrHorario= "  :";
-                            // The result of Adicionar is ignored. A failed insert is logged inside
-                            // it and the loop goes on, so a true return does not prove all 28 rows
-                            // exist.
-                            this.Adicionar(faixa);
+                            // A failed insert is logged inside Adicionar and ends the walk with
+                            // false, so a true return means all 28 rows exist.
+                            if (!this.Adicionar(faixa))
+                                return false;
                             faixa= null;
                         }
                         NrFaixa++;
