@@ -201,7 +201,7 @@ namespace PriraRix.Negocios
         /// <returns></returns>
         public int idIdentity()
         {
-            QuerySQL = "SELECT Count(*) FROM Horarios";
+            QuerySQL = "SELECT COALESCE(MAX(Codigo), 0) FROM Horarios";
             using (DbDataReader dr = ExecuteReader(QuerySQL))
             {
                 if (dr.Read())
