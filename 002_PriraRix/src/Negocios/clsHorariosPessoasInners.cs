@@ -67,6 +67,11 @@ namespace PriraRix.Negocios
 
                 if (Usdr.Read())
                     codigoHorario = Usdr.GetInt32(Usdr.GetOrdinal("Codigo"));
+                else
+                {
+                    Usdr.Close();
+                    return false;
+                }
 
                 Usdr.Close();
 
@@ -75,6 +80,11 @@ namespace PriraRix.Negocios
 
                 if (Usdr.Read())
                     codigoInner = Usdr.GetInt32(Usdr.GetOrdinal("Numero"));
+                else
+                {
+                    Usdr.Close();
+                    return false;
+                }
 
                 Usdr.Close();
 
@@ -84,7 +94,7 @@ namespace PriraRix.Negocios
                 List<DbParameter> parans = new List<DbParameter>();
 
                 parans.Add(ConexaoDao.getInstance().Provedor.Parametro("@CodigoHorario", codigoHorario));
-                parans.Add(ConexaoDao.getInstance().Provedor.Parametro("@CodigoPessoa", codigoPessoa));
+                parans.Add(ConexaoDao.getInstance().Provedor.Parametro("@CodigoPessoa", Obj.CodigoPessoa));
                 parans.Add(ConexaoDao.getInstance().Provedor.Parametro("@CodigoInner", codigoInner));
 
 
@@ -101,6 +111,7 @@ namespace PriraRix.Negocios
             {
                 if (ex.Message.Contains("UNIQUE") || ex.Message.Contains("pk_horariosPessoasInners"))
                     throw new Exception("Estes dados já estão cadastrados");
+                Utils.Erro(QuerySQL, ex.Message, ex.StackTrace);
                 return false;
 
             }
@@ -234,7 +245,7 @@ namespace PriraRix.Negocios
 
                 List<clsFaixas> ListaFaxais = new List<clsFaixas>();
 
-                QuerySQL = "SELECT f.Faixa, f.Horario FROM HorariosPessoasInners hi INNER JOIN Horarios h ON hi.CodigoHorario = h.Codigo INNER JOIN Faixas f ON h.Codigo = f.CodHorario INNER JOIN Inners i ON hi.CodigoInner = i.Numero WHERE hi.CodigoPessoa = "+ Codigo + " AND i.Numero = "+ inner +" AND h.Descricao IS NOT NULL AND hi.CodigoHorario = " + horario + " AND f.DiaSemana = " + numero;
+                QuerySQL = "SELECT f.Faixa, f.Horario FROM HorariosPessoasInners hi INNER JOIN Horarios h ON hi.CodigoHorario = h.Codigo INNER JOIN Faixas f ON h.Codigo = f.CodHorario INNER JOIN Inners i ON hi.CodigoInner = i.Numero WHERE hi.CodigoPessoa = "+ Codigo + " AND i.Numero = "+ inner +" AND h.Descricao IS NOT NULL AND hi.CodigoHorario = " + horario + " AND f.DiaSemana = " + numero + " ORDER BY f.Faixa";
 
                 using (DbDataReader Usdr = base.ExecuteReader(QuerySQL))
                 {
