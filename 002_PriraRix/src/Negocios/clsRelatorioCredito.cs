@@ -179,7 +179,7 @@ namespace PriraRix.Negocios
 
                 QuerySQL = "SELECT h.Codigo, h.CodigoPessoa, p.Nome, p.Matricula, p.Cartao, h.Quantidade, h.TipoEntrada, h.Data FROM Pessoas p INNER JOIN PerfilPessoas pl ON pl.Codigo = p.CodigoPerfil INNER JOIN HistoricoCredito h ON p.Codigo = h.CodigoPessoa INNER JOIN HorariosPessoasInners hi ON P.Codigo = hi.CodigoPessoa WHERE ("
                     + filtroPessoa + filtroPerfil + filtroHorario + filtroPermissao + filtroSituacao
-                    + " NOT p.Nome LIKE '%biometria%' ) GROUP BY h.Codigo, h.CodigoPessoa, p.Nome, p.Matricula, p.Cartao, h.Quantidade, h.TipoEntrada, h.Data ";
+                    + " NOT p.Nome LIKE '%biometria%' ) GROUP BY h.Codigo, h.CodigoPessoa, p.Nome, p.Matricula, p.Cartao, h.Quantidade, h.TipoEntrada, h.Data, pl.Descricao, p.DataInicio, p.DataFim ";
 
                 string ordenacao = "";
                 switch (ordem)
