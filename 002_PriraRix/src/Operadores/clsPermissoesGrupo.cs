@@ -110,6 +110,7 @@ namespace PriraRix.Operadores
                 if (e.Message.Equals("Existe uma permissão cadastrada com esta descrição"))
                     throw new Exception("Existe uma permissão cadastrada com esta descrição");
 
+                Utils.Erro(e.Source, e.Message, e.StackTrace);
                 return false;
             }
         }
@@ -353,8 +354,9 @@ namespace PriraRix.Operadores
                     return permissoes;
                 }
             }
-            catch
+            catch (Exception e)
             {
+                Utils.Erro(e.Source, e.Message, e.StackTrace);
                 return null;
             }
         }
