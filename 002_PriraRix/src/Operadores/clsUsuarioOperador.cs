@@ -291,6 +291,9 @@ namespace PriraRix.Operadores
                         str = str + ValidarDadoString(rd["Descricao"]) + ";";
                     }
 
+                    if (str.Length == 0)
+                        return new string[0];
+
                     str = str.Substring(0, str.Length - 1);
 
                     return str.Split(';');
