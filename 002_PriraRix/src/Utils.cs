@@ -340,7 +340,7 @@ namespace PriraRix
 
 
             else if (numero.Length > 14)
-                return numero.Substring(0, 13);
+                return numero.Substring(0, 14);
 
             else return str;
 
@@ -373,7 +373,7 @@ namespace PriraRix
                 return numero.Substring(0, 5) + "-" + numero.Substring(5, 3);
 
             else if (numero.Length > 8)
-                return numero.Substring(0, 7);
+                return numero.Substring(0, 8);
 
             else return str;
 
@@ -604,7 +604,7 @@ namespace PriraRix
         }
         public static DataGridViewRow FindRowItem(DataGridViewX grid, int coluna, string conteudo)
         {
-            var consultaRowItem = from DataGridViewRow a in grid.Rows where a.Cells[coluna].Value.ToString().ToLower().Equals(conteudo.ToLower()) select a;
+            var consultaRowItem = from DataGridViewRow a in grid.Rows where a.Cells[coluna].Value != null && a.Cells[coluna].Value.ToString().ToLower().Equals(conteudo.ToLower()) select a;
 
             if (consultaRowItem.Count() > 0)
             {
