@@ -23,6 +23,7 @@ namespace AlneRia.DA
         }
         public Conexao(String teste)
         {
+            gconection = new SqlConnection();
         }
         public bool testaConexao(String servidor, String banco, String usuario, String senha)
         {
