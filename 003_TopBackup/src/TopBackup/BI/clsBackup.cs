@@ -30,7 +30,7 @@ namespace TopBackup.BI
 		public bool VerificaConectados()
 		{
 			try {
-				SqlConnection cn = new SqlConnection ( "Server=" + rg.Servidor + ";Integrated Security=true;database=" + rg.Banco );
+				using ( SqlConnection cn = new SqlConnection ( "Server=" + rg.Servidor + ";Integrated Security=true;database=" + rg.Banco ) ) {
 				cn.Open();				
 				string str = " SELECT    program_name, status, loginame, hostname,  db_name(dbid) Base  FROM master..sysprocesses  WHERE db_name(dbid) = @banco" 
 					+ "  AND ((UPPER(hostname) <> @host" 
@@ -50,6 +50,7 @@ namespace TopBackup.BI
 					dr.Close();
 					return false;								
 				}				
+				}
 			}
 			catch ( Exception ex ) {
 				throw ex;
@@ -59,7 +60,7 @@ namespace TopBackup.BI
 		public bool VerificaConectados ( string usuario, string senha )
 		{
 			try {
-				SqlConnection cn = new SqlConnection ( "Server=" + rg.Servidor + ";uid=" + usuario + ";pwd=" + senha + ";database ="  + rg.Banco );				
+				using ( SqlConnection cn = new SqlConnection ( "Server=" + rg.Servidor + ";uid=" + usuario + ";pwd=" + senha + ";database ="  + rg.Banco ) ) {
 				cn.Open();
 								
 				string str = " SELECT    spid, status, loginame, hostname,  db_name(dbid) Base  FROM master..sysprocesses  WHERE db_name(dbid) = @banco" 
@@ -79,6 +80,7 @@ namespace TopBackup.BI
 					dr.Close();
 					return false;								
 				}				
+				}
 			}
 			catch ( Exception ex ) {
 				throw ex;
@@ -137,12 +139,13 @@ namespace TopBackup.BI
 			try {		
 				string cmdMulti = "ALTER DATABASE [" + rg.Banco + "] SET MULTI_USER WITH ROLLBACK IMMEDIATE" ;
 				string cmdMulti2 = "ALTER DATABASE [" + rg.Banco + "] SET MULTI_USER WITH NO_WAIT" ;
-				SqlConnection cn = new SqlConnection ( "Server=" + rg.Servidor +";uid=" + loginSa + ";pwd=" + senhaSa + ";database=master");
+				using ( SqlConnection cn = new SqlConnection ( "Server=" + rg.Servidor +";uid=" + loginSa + ";pwd=" + senhaSa + ";database=master") ) {
 				cn.Open();
 				SqlCommand quando = new SqlCommand ( cmdMulti, cn );
 				quando.ExecuteNonQuery();					
 				quando = new SqlCommand ( cmdMulti2, cn );
 				quando.ExecuteNonQuery();	
+				}
 			}
 			catch ( Exception ex ) {
 				throw ex;
@@ -230,12 +233,13 @@ namespace TopBackup.BI
 			try {
 				List<string> cmds = new List<string>();
 				cmds.Add ( "exec sp_change_users_login  'Update_One', 'USR_" + sistema + "' , 'USR_" + sistema + "' " );
-				SqlConnection cone = new SqlConnection ( "Server="+ rg.Servidor + ";uid=" + usuario + ";pwd=" + senha + ";database=" + rg.Banco );
+				using ( SqlConnection cone = new SqlConnection ( "Server="+ rg.Servidor + ";uid=" + usuario + ";pwd=" + senha + ";database=" + rg.Banco ) ) {
 				cone.Open();
 				SqlCommand cmd = null;
 				foreach ( string item in cmds ) {
 					cmd = new SqlCommand ( item, cone );
 					cmd.ExecuteNonQuery();
+				}
 				}
 			}
 			catch ( Exception ex ) {
@@ -274,7 +278,7 @@ namespace TopBackup.BI
         	string str;
         	try {
         		str = "EXEC master..xp_dirtree @caminho, 1, 1";
-        		SqlConnection cone = new SqlConnection ( "Server=" + rg.Servidor + ";uid=" + usuarioSa + ";pwd=" + senhaSa + ";database=master" );
+        		using ( SqlConnection cone = new SqlConnection ( "Server=" + rg.Servidor + ";uid=" + usuarioSa + ";pwd=" + senhaSa + ";database=master" ) ) {
 				cone.Open();
 				SqlCommand cmd = new SqlCommand ( str, cone );
 				cmd.Parameters.AddWithValue ( "@caminho", caminho );
@@ -288,6 +292,7 @@ namespace TopBackup.BI
             		}
             	}
 				return arquivos;
+        		}
         	}
         	catch (Exception ex) {
 				throw ex;
@@ -304,7 +309,7 @@ namespace TopBackup.BI
         	try {
         		sql = "";
         		caminho = "";
-				SqlConnection cone = new SqlConnection ( "Server=" + rg.Servidor + ";uid=" + usuario + ";pwd=" + senha + ";database=" + rg.Banco );	
+				using ( SqlConnection cone = new SqlConnection ( "Server=" + rg.Servidor + ";uid=" + usuario + ";pwd=" + senha + ";database=" + rg.Banco ) ) {
 				cone.Open();
 				if ( cone.ServerVersion.Substring ( 0,3).Equals ( "08." ) )
 				{
@@ -325,6 +330,7 @@ namespace TopBackup.BI
 					caminho = dr.GetString ( 0 )+ caminho;
 				}            	
 				return caminho;
+				}
         	}
         	catch (Exception ex) {
         		throw ex;
@@ -336,7 +342,7 @@ namespace TopBackup.BI
         	string str;
         	try {
         		str = "EXEC xp_fileexist @caminho";
-        		SqlConnection cone = new SqlConnection ( "Server=" + rg.Servidor + ";uid=" + usuarioSa +";pwd=" + senhaSa + ";database=master" );
+        		using ( SqlConnection cone = new SqlConnection ( "Server=" + rg.Servidor + ";uid=" + usuarioSa +";pwd=" + senhaSa + ";database=master" ) ) {
 				cone.Open();
 				SqlCommand cmd = new SqlCommand ( str, cone );
 				cmd.Parameters.AddWithValue ( "@caminho", caminho );
@@ -348,6 +354,7 @@ namespace TopBackup.BI
         		}
         		else {
         			return false;
+        		}
         		}
 				
         	}
@@ -485,12 +492,13 @@ namespace TopBackup.BI
 				List<string> cmds = new List<string>();
 				
 				cmds.Add ( "exec sp_change_users_login  'Update_One', 'USR_" + sistema + "' , 'USR_" + sistema + "' " );
-				SqlConnection cone = new SqlConnection ( "Server=" + rg.Servidor + ";Integrated Security=true;database=" + rg.Banco );
+				using ( SqlConnection cone = new SqlConnection ( "Server=" + rg.Servidor + ";Integrated Security=true;database=" + rg.Banco ) ) {
 				cone.Open();
 				SqlCommand cmd = null;
 				foreach ( string item in cmds ) {
 					cmd = new SqlCommand ( item, cone );
 					cmd.ExecuteNonQuery();
+				}
 				}
 			}
 			catch ( Exception ex ) {
@@ -529,7 +537,7 @@ namespace TopBackup.BI
         {
         	try {
         		string str = "EXEC master..xp_dirtree @caminho, 1, 1";
-				SqlConnection cone = new SqlConnection ( "Server=" + rg.Servidor + ";Integrated Security = true;database=master");
+				using ( SqlConnection cone = new SqlConnection ( "Server=" + rg.Servidor + ";Integrated Security = true;database=master") ) {
                 cone.Open();
 				SqlCommand cmd = new SqlCommand ( str, cone );
 				cmd.Parameters.AddWithValue ( "@caminho", caminho );
@@ -543,6 +551,7 @@ namespace TopBackup.BI
             		}
             	}
 				return arquivos;
+				}
         	}
         	catch (SqlException ex) {
 				throw ex;
@@ -558,7 +567,7 @@ namespace TopBackup.BI
         	try {
         		sql = "";
         		caminho = "";
-				SqlConnection cone = new SqlConnection ( "Server=" + rg.Servidor + ";Integrated Security=True;database=" + rg.Banco );
+				using ( SqlConnection cone = new SqlConnection ( "Server=" + rg.Servidor + ";Integrated Security=True;database=" + rg.Banco ) ) {
                 cone.Open();
 				if ( cone.ServerVersion.Substring ( 0,3).Equals ( "08." ) )
 				{
@@ -579,6 +588,7 @@ namespace TopBackup.BI
 					caminho = dr.GetString ( 0 )+ caminho;
 				}            	
 				return caminho;
+				}
         	}
         	catch (Exception ex) {
         		throw ex;
@@ -589,7 +599,7 @@ namespace TopBackup.BI
         {
         	try {
         		string str = "EXEC xp_fileexist @caminho";				
-				SqlConnection cone = new SqlConnection ( "Server=" + rg.Servidor + ";Integrated Security =true;database=master");
+				using ( SqlConnection cone = new SqlConnection ( "Server=" + rg.Servidor + ";Integrated Security =true;database=master") ) {
 				cone.Open();
 				SqlCommand cmd = new SqlCommand ( str, cone );
 				cmd.Parameters.AddWithValue ( "@caminho", caminho );
@@ -601,6 +611,7 @@ namespace TopBackup.BI
         		else {
         			return false;
         		}				
+				}
         	}
         	catch (Exception ex) {
 				throw ex;
@@ -611,7 +622,7 @@ namespace TopBackup.BI
         {
         	try {
         		string str = "EXEC xp_fileexist @caminho";				
-				SqlConnection cone = new SqlConnection ( "Server=" + rg.Servidor + ";Integrated Security =true;database=master");
+				using ( SqlConnection cone = new SqlConnection ( "Server=" + rg.Servidor + ";Integrated Security =true;database=master") ) {
 				cone.Open();
 				SqlCommand cmd = new SqlCommand ( str, cone );
 				cmd.Parameters.AddWithValue ( "@caminho", caminho );
@@ -623,6 +634,7 @@ namespace TopBackup.BI
         		else {
         			return false;
         		}				
+				}
         	}
         	catch (Exception ex) {
 				throw ex;
