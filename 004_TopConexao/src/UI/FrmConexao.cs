@@ -167,11 +167,11 @@ namespace TopConexao.UI
                                 {
                                     if (frm.ShowDialog() == DialogResult.Yes)
                                     {
-                                        rg.Servidor = txtServidor.Text;
-                                        rg.Banco = TxtDname.Text;
-                                        rg.Senha = txtSenha.Text;
-                                        rg.Usuario = txtUsuario.Text;
-                                        rg.AutentificacaoWindows = chkAutenticacaoConect.Checked ? "1" : "0";
+                                        rg.Servidor = txtServidorCriar.Text;
+                                        rg.Banco = txtBancoCriar.Text;
+                                        rg.Senha = txtSenhaCriar.Text;
+                                        rg.Usuario = txtUsuarioCriar.Text;
+                                        rg.AutentificacaoWindows = chkAutenticacaoCriar.Checked ? "1" : "0";
                                         rg.TipoBanco = "2";
                                         rg.gravarDados();
                                         novoBanco = true;
@@ -446,8 +446,8 @@ namespace TopConexao.UI
                 gpbBancoSQLite.Visible = false;
                 txtServidor.Text = @"localhost\sqlexpress";
                 txtUsuario.Text = rg.AutentificacaoWindows == "1" ? "" : rg.Usuario;
-                TxtDname.Text = Utils.nomeSistema;
-                txtBancoCriar.Text = Utils.nomeSistema;
+                TxtDname.Text = rg.TipoBanco == "2" && !string.IsNullOrEmpty(rg.Banco) ? rg.Banco : Utils.nomeSistema;
+                txtBancoCriar.Text = rg.TipoBanco == "2" && !string.IsNullOrEmpty(rg.Banco) ? rg.Banco : Utils.nomeSistema;
                 TxtDname.Enabled = true;
                 txtUsuario.Enabled = rg.AutentificacaoWindows == "1" ? false : true;
                 txtSenha.Enabled = rg.AutentificacaoWindows == "1" ? false : true;
