@@ -97,7 +97,7 @@ namespace BrasaRa.DA
                 retorno.DbType = DbType.DateTime;
                 if (conteudo == DateTime.MinValue)
                 {
-                    retorno.Value = null;
+                    retorno.Value = DBNull.Value;
                 }
                 else
                 {
@@ -116,7 +116,7 @@ namespace BrasaRa.DA
             retorno.DbType = DbType.Time;
             if (conteudo == TimeSpan.MinValue)
             {
-                retorno.Value = null;
+                retorno.Value = DBNull.Value;
             }
             else
             {
@@ -283,6 +283,7 @@ namespace BrasaRa.DA
             catch (DbException ex)
             {
                 Console.WriteLine(ex);
+                throw;
             }
             return retorno;
         }
@@ -341,6 +342,7 @@ namespace BrasaRa.DA
             catch (DbException ex)
             {
                 Console.WriteLine(ex);
+                throw;
             }
             return retorno;
         }
@@ -358,6 +360,7 @@ namespace BrasaRa.DA
                 }
                 catch
                 {
+                    throw;
                 }
             }
             return retorna;
@@ -504,8 +507,10 @@ namespace BrasaRa.DA
             DataTable dtTabela;
             
             DbDataReader R = this.ExecuteReader(sql);
-            dtTabela = R.GetSchemaTable();
             List<string> retorno = new List<string>();
+            try
+            {
+            dtTabela = R.GetSchemaTable();
             bool flag = false;
             foreach (DataRow drCampos in dtTabela.Rows)
             {
@@ -524,7 +529,11 @@ namespace BrasaRa.DA
                     retorno.Add(drCampos["ColumnName"].ToString());
                 }
             }
-            R.Close();
+            }
+            finally
+            {
+                R.Close();
+            }
 
             return retorno;
         }
