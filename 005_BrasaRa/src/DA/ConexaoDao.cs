@@ -95,6 +95,10 @@ namespace BrasaRa.DA
         * Utiliza para selecionar qual tipo de banco é utilizado, usando o Constantes.TipoBanco */
         public static void Iniciar(int TipoBanco)
         {
+            if (conexoes != null)
+            {
+                fecharConexao();
+            }
             conexoes = new ConexaoDao((Constantes.Tipo_Banco)TipoBanco);
         }
 
