@@ -4,6 +4,8 @@ using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using TopTradutor;
 
 namespace BrasaRa.DA
@@ -155,10 +157,7 @@ namespace BrasaRa.DA
                 {
                     using (SqlCommand sqlCommand = new SqlCommand(dados[i], cn))
                     {
-                        if (sqlCommand.ExecuteNonQuery() == 0)
-                        {
-                            return false;
-                        }
+                        sqlCommand.ExecuteNonQuery();
                     }
                 }
                 catch (SqlException ex)
@@ -189,11 +188,11 @@ namespace BrasaRa.DA
         {
             var lines = File.ReadAllLines(caminhoScript, System.Text.Encoding.Default);
 
-            String inputText = String.Join(" ", (lines));
+            String inputText = String.Join(Environment.NewLine, (lines));
 
-            var ar = inputText.Split(new [] { " GO " }, StringSplitOptions.None);
+            var ar = Regex.Split(inputText, @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase);
 
-            return ar;
+            return ar.Where(s => !string.IsNullOrWhiteSpace(s)).ToArray();
         }
 
         private SqlConnection ConectarBanco(string AutentificacaoWindows, string local, string usuario, string senha)

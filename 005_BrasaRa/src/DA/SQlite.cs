@@ -157,7 +157,7 @@ namespace BrasaRa.DA
         //Método responsável por ler o arquivo e montar um array com os comandos do script transact do sqlite, separados por GO.
         private string[] MontarItensScript(string caminhoScript)
         {
-            string query = string.Join(" ", System.IO.File.ReadAllLines(caminhoScript, System.Text.Encoding.UTF8));
+            string query = string.Join(Environment.NewLine, System.IO.File.ReadAllLines(caminhoScript, System.Text.Encoding.UTF8));
             string[] retorno = query.Split(new string[] { "GO"}, StringSplitOptions.None);
             return retorno;
         }
