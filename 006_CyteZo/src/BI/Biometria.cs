@@ -44,7 +44,7 @@ namespace CyteZo.BI
         #region "PROPRIEDADES"
         public Form FrPai { get; set; }
         private InterfaceBioBrimeno processarBio = new InterfaceBioBrimeno();
-        private static ComunicacaoInner comTCP;
+        private ComunicacaoInner comTCP;
         private Nitgen _objNitgen;
 
         public Nitgen objNitgen
@@ -479,6 +479,8 @@ namespace CyteZo.BI
             }
             catch (Exception er)
             {
+                Pn.Visible = false;
+                throw;
             }
             finally
             {
@@ -780,6 +782,7 @@ namespace CyteZo.BI
                 catch (Exception er)
                 {
                     Console.WriteLine(er.StackTrace);
+                    throw;
                 }
             }
             else
@@ -1006,6 +1009,8 @@ namespace CyteZo.BI
                 }
                 catch (Exception e)
                 {
+                    Console.WriteLine(e);
+                    return Enumeradores.RetornoBIO.FALHA_NO_COMANDO;
                 }
 
                 if((this.objInner.TipoPlacaFim== PlacaFim.FIM3030))
@@ -1209,6 +1214,7 @@ namespace CyteZo.BI
             catch (Exception r)
             {
                 System.Console.WriteLine(r);
+                throw;
             }
         }
         private byte[] FormarTemplate400(string strTemplate)
