@@ -205,6 +205,11 @@ namespace CyteZo.BI
                 // becomes two lowercase hex digits, so 0x0A is written as "0a" and the result is
                 // 996 characters long.
                 nRet = ASO15_DEF.SFEP_GetTemplateForRegister(ref stTemplates[0], ref stRegTem.rbData[0]);
+                if (nRet != 0)
+                {
+                    mensagem = "Falha na qualidade da digital!";
+                    return false;
+                }
 
                 System.Text.StringBuilder stb = new System.Text.StringBuilder();
                 foreach (byte b in stRegTem.rbData)
