@@ -51,7 +51,7 @@ namespace CyteZo.BI
                 if (e.NumeroInner == numeroInner)
                 {
                     processado = true;
-                    erro = false;
+                    erro = true;
                 }
             }
             catch { }
@@ -88,7 +88,7 @@ namespace CyteZo.BI
                 }
                 else
                 {
-                    InnersForaDeUso.RemoveAll(a => a == numeroInner);
+                    InnersForaDeUso.RemoveAll(a => a == e.NumeroInner);
                 }
             }
             catch { }
@@ -259,6 +259,7 @@ namespace CyteZo.BI
                     processado = false;
                     buffer = new byte[0];
                     processado = false;
+                    pacote = new byte[0];
                     ok = eventos.ReceiveData(numeroInner, cmd, tamanhoComando);
                     if (ok)
                     {
