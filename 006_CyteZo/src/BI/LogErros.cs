@@ -56,7 +56,7 @@ namespace CyteZo.BI
                 string lpath = System.Windows.Forms.Application.StartupPath;
                 string cam = @lpath + "//LogErros/";
 
-                if (!Directory.Exists("./LogErros/"))
+                if (!Directory.Exists(cam))
                 {
                     System.IO.Directory.CreateDirectory(cam);
                 }
@@ -65,7 +65,8 @@ namespace CyteZo.BI
                 {
                     Stream fic = File.Create(cam); fic.Close();
                 }
-                StreamWriter fic2 = new System.IO.StreamWriter(cam, true);
+                using (StreamWriter fic2 = new System.IO.StreamWriter(cam, true))
+                {
 
                 fic2.WriteLine("***************************Data: " + DateTime.Now + "***************************");
                 fic2.WriteLine("Aplicação " + Application.ProductName + " v" + Application.ProductVersion);
@@ -76,6 +77,7 @@ namespace CyteZo.BI
 
                 fic2.WriteLine("");
                 fic2.Close();
+                }
                 return true;
             }
             catch (Exception ex)
