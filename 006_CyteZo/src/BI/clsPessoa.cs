@@ -613,7 +613,7 @@ namespace CyteZo.BI
         /// </summary>
         private PessoasTemplates BuscarPessoasComum(string cartao, ref PessoasTemplates pTemp)
         {
-            QuerySQL = "SELECT Codigo, Nome, NumeroLeitura, Template1, Template2 FROM Pessoas P" +
+            QuerySQL = "SELECT Codigo, Nome, Cartao, Template1, Template2 FROM Pessoas P" +
                 " INNER JOIN PessoasDigitais Pd ON P.Codigo = Pd.CodigoPessoa " +
                 " WHERE P.Cartao = '" + TratarAspas(cartao) + "'";
             using (var cmd = BrasaRa.DA.ConexaoDao.getInstance().Provedor.Comando(QuerySQL, BrasaRa.DA.ConexaoDao.getInstance().ConexaoEscritaLeitura()))
@@ -624,7 +624,7 @@ namespace CyteZo.BI
                     {
                         pTemp.codigo = reader.GetInt32(reader.GetOrdinal("Codigo"));
                         pTemp.nome = reader.GetString(reader.GetOrdinal("Nome"));
-                        pTemp.cartao = reader.GetString(reader.GetOrdinal("NumeroLeitura"));
+                        pTemp.cartao = reader.GetString(reader.GetOrdinal("Cartao"));
                         pTemp.template1 = reader.GetString(reader.GetOrdinal("Template1"));
                         pTemp.template2 = reader.GetString(reader.GetOrdinal("Template2"));
                     }
