@@ -180,9 +180,9 @@ namespace CyteZo.UI
             int width = 0;
             NBioAPI.Export.EXPORT_DATA templateData;
             NBioAPI.Export.EXPORT_AUDIT_DATA audit_data = new NITGEN.SDK.NBioBSP.NBioAPI.Export.EXPORT_AUDIT_DATA();
-            NBioAPI.Type.HFIR hCapturedFIR;
-            NBioAPI.Type.HFIR hCapturedFIR1;
-            NBioAPI.Type.HFIR hTemplateFIR;
+            NBioAPI.Type.HFIR hCapturedFIR = null;
+            NBioAPI.Type.HFIR hCapturedFIR1 = null;
+            NBioAPI.Type.HFIR hTemplateFIR = null;
             NBioAPI.Type.HFIR hLocalFIR = new NBioAPI.Type.HFIR();
             NBioAPI.Type.HFIR hLocalFIR1 = new NBioAPI.Type.HFIR();
             try
@@ -344,6 +344,14 @@ namespace CyteZo.UI
             {
                 throw new Exception(ex.Message);
             }
+            finally
+            {
+                if (hCapturedFIR != null) hCapturedFIR.Dispose();
+                if (hCapturedFIR1 != null) hCapturedFIR1.Dispose();
+                if (hTemplateFIR != null) hTemplateFIR.Dispose();
+                hLocalFIR.Dispose();
+                hLocalFIR1.Dispose();
+            }
         }
 
         /// <summary>
@@ -430,6 +438,10 @@ namespace CyteZo.UI
             }
             catch (AccessViolationException)
             {
+                CancelarOperacoes();
+                btoSair.Enabled = true;
+                btoCapturar.Enabled = true;
+                Msg.MessageBoxExTop.MessageTop.Show(Utils.traduzir().ResolveResString(52), Utils.traduzir().ResolveResString(51), Msg.MessageBoxExTop.MessageTop.Tipo.OK, this);
             }
             catch (Exception ex)
             {
@@ -557,8 +569,7 @@ namespace CyteZo.UI
             }
 
             // The loop also ends when the static Cama.Finalizado is set, for example by Sair or by
-            // closing the form; the template is then written with whatever templateserializado
-            // holds.
+            // closing the form; the method then returns false without writing the template.
             while (LC.nEnrollCount < 3 && CyteZo.BI.Cama.Finalizado == false)
             {
                 // DoEvents keeps the dialog responsive while it waits for the reader; buttons that
@@ -595,6 +606,11 @@ namespace CyteZo.UI
                     this.AtualizaMSGLC(digital, retorno);
                     return false;
                 }
+            }
+
+            if (LC.nEnrollCount < 3)
+            {
+                return false;
             }
 
             if (digital == 1)
@@ -736,8 +752,8 @@ namespace CyteZo.UI
         }
 
         /// <summary>
-        /// Enables Excluir and disables Capturar when the list already holds an entry for the
-        /// selected reader type (Tipo 0 for NBioBSP, Tipo 1 for Cama); otherwise it does the
+        /// Enables Excluir and disables Capturar when the list already holds an entry with a stored
+        /// template for the selected reader type (Tipo 0 for NBioBSP, Tipo 1 for Cama); otherwise it does the
         /// reverse and clears the NBioBSP images.
         /// </summary>
         private void CarregarBio()
@@ -746,7 +762,7 @@ namespace CyteZo.UI
             {
                 if (digitais.Find(delegate(CyteZo.BI.clsDigitaisHamster item)
                 {
-                    return (cboLeitores.Text == "LEITOR HAMSTER" ? item.Tipo == 0 : item.Tipo == 1);
+                    return (cboLeitores.Text == "LEITOR HAMSTER" ? item.Tipo == 0 : item.Tipo == 1) && !string.IsNullOrEmpty(item.Template1);
                 }) != null)
                 {
                     btoSair.Enabled = true;
