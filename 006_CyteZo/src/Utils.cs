@@ -395,9 +395,8 @@ namespace CyteZo
 
             templateCartao = Utils.BCDToDecSub(cartaoInTemplate);
 
-            // Only the template side is trimmed here. cartao must therefore arrive without leading
-            // zeros, because "001234" would not equal "1234".
-            return cartao == Utils.RemoveZerosEsquerda(templateCartao);
+            // Both sides are trimmed here, so "001234" and "1234" compare as equal.
+            return Utils.RemoveZerosEsquerda(cartao) == Utils.RemoveZerosEsquerda(templateCartao);
         }
 
         /// <summary>
@@ -473,13 +472,14 @@ namespace CyteZo
             // 843 is cleared.
             if (comando == 121)
             {
-                dataArray[836] = DecimalToBCD((byte)(System.DateTime.Now.Year / 100));
-                dataArray[837] = DecimalToBCD((byte)(System.DateTime.Now.Year % 100));
-                dataArray[838] = DecimalToBCD((byte)System.DateTime.Now.Month);
-                dataArray[839] = DecimalToBCD((byte)System.DateTime.Now.Day);
-                dataArray[840] = DecimalToBCD((byte)System.DateTime.Now.Hour);
-                dataArray[841] = DecimalToBCD((byte)System.DateTime.Now.Minute);
-                dataArray[842] = DecimalToBCD((byte)System.DateTime.Now.Second);
+                System.DateTime agora = System.DateTime.Now;
+                dataArray[836] = DecimalToBCD((byte)(agora.Year / 100));
+                dataArray[837] = DecimalToBCD((byte)(agora.Year % 100));
+                dataArray[838] = DecimalToBCD((byte)agora.Month);
+                dataArray[839] = DecimalToBCD((byte)agora.Day);
+                dataArray[840] = DecimalToBCD((byte)agora.Hour);
+                dataArray[841] = DecimalToBCD((byte)agora.Minute);
+                dataArray[842] = DecimalToBCD((byte)agora.Second);
                 dataArray[843] = 0;
             }
 
