@@ -22,7 +22,7 @@ namespace PriraRix.Tests
 
         private static Pessoas NovaPessoa(string cartao)
         {
-            Pessoas p = new Pessoas { Nome = "Pessoa " + cartao, Cartao = cartao, PermissoesAcesso = 3 };
+            Pessoas p = new Pessoas { Nome = "Pessoa " + cartao, Cartao = cartao, PermissoesAcesso = clsPermissoesAcesso.Liberado };
             p.Perfil.Codigo = 3;
             p.Academia.Codigo = 1;
             Assert.True(new Pessoas().Adicionar(p));

@@ -31,7 +31,7 @@ namespace PriraRix.Tests
 
         private static Pessoas NovaPessoa(string cartao, int credito)
         {
-            Pessoas p = new Pessoas { Nome = "Pessoa " + cartao, NomeDysplay = "P" + cartao, Cartao = cartao, PermissoesAcesso = 2, QtdCredito = credito };
+            Pessoas p = new Pessoas { Nome = "Pessoa " + cartao, NomeDysplay = "P" + cartao, Cartao = cartao, PermissoesAcesso = clsPermissoesAcesso.Credito, QtdCredito = credito };
             p.Perfil.Codigo = 3;
             p.Academia.Codigo = 1;
             Assert.True(new Pessoas().Adicionar(p));

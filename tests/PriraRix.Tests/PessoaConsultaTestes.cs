@@ -22,7 +22,7 @@ namespace PriraRix.Tests
 
         private static Pessoas NovaPessoa(string nome, string cartao, int creditos)
         {
-            Pessoas p = new Pessoas { Nome = nome, Cartao = cartao, Matricula = "M" + cartao, PermissoesAcesso = 2, QtdCredito = creditos };
+            Pessoas p = new Pessoas { Nome = nome, Cartao = cartao, Matricula = "M" + cartao, PermissoesAcesso = clsPermissoesAcesso.Credito, QtdCredito = creditos };
             p.Perfil.Codigo = 3;
             p.Academia.Codigo = 1;
             Assert.True(p.Adicionar(p));
