@@ -2205,8 +2205,8 @@ namespace EasyInnerSDK.OnLine
 
         public void LiberarCatraca(int _numInner)
         {
-            IEnumerable<Inner> iceI = Inners.Where(i => i.Numero == _numInner);
-            foreach (Inner i in iceI)
+            IEnumerable<Inner> innersComNumero = Inners.Where(i => i.Numero == _numInner);
+            foreach (Inner i in innersComNumero)
             {
                 i.LiberacaoManual = Entity.Enumeradores.LiberacaoManual.Liberar;
                 i.EstadoAtual = Entity.Enumeradores.EstadosInner.ESTADO_ENVIAR_MSG_ACESSO_LIBERADO;
