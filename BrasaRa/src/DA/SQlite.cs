@@ -251,8 +251,8 @@ namespace BrasaRa.DA
                     if((reader = com.ExecuteReader()).Read())
                     {
                         codigoEmpresa = reader.GetInt64(reader.GetOrdinal("Codigo"));
-                        reader.Close();
                     }
+                    reader.Close();
 
 
                     SistemaTopPortaria(cartao, NomeSistema, ref numeroCartao, com, reader);
@@ -263,8 +263,8 @@ namespace BrasaRa.DA
                     if((reader = com.ExecuteReader()).Read())
                     {
                         codigoCargo = reader.GetInt64(reader.GetOrdinal("Codigo"));
-                        reader.Close();
                     }
+                    reader.Close();
 
                     com.CommandText = (NomeSistema == "PriraRix" ? "INSERT INTO [Pessoas] ([CodigoPermissaoAcesso], [ControlaEntradasDia], [QtdEntradasDia], [CodigoPerfil], [CodigoEmpresa], [Cartao], [Nome], [QtdCredito])  VALUES (4, 0, 0, @CodigoPerfilAcesso, @Empresa, @cartao, 'Usuário importado biometria', 0)" : "INSERT INTO [Pessoas] ([CodigoEmpresa], [Cartao], [Nome], [CodigoPerfilAcesso]) VALUES (@Empresa, @Cartao, 'Usuário importado biometria', @CodigoPerfilAcesso)");
                     com.Parameters.Add(this.Parametro("@CodigoPerfilAcesso", codigoCargo));
