@@ -164,7 +164,7 @@ namespace EasyInnerSDK.OnLine
         /*****************************************************************************************/
         /* Seta o timeout de resposta do Inner biometrico  */
         /*****************************************************************************************/
-        private void SetarTimeoutBio()
+        internal void SetarTimeoutBio()
         {
             Timeout = (int)EasyInner.RetornarSegundosSys() + 7;
         }
@@ -172,7 +172,7 @@ namespace EasyInnerSDK.OnLine
         /*****************************************************************************************/
         /* Espera pela resposta de um comando do Inner biometrico  */
         /*****************************************************************************************/
-        private Boolean EsperaRespostaBio(int Ret)
+        internal Boolean EsperaRespostaBio(int Ret)
         {
             Pausa(1);
             if (Ret == 0)

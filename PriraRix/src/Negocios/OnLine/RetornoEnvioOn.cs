@@ -67,7 +67,8 @@ namespace PriraRix.Negocios.OnLine
 
             System.Text.StringBuilder value = new StringBuilder();
 
-            while (ret != 0)
+            OnlineControl.SetarTimeoutBio();
+            while (OnlineControl.EsperaRespostaBio(ret))
             {
                 ret = EasyInnerSDK.EasyInner.ReceberDadosOnLine(InnerAtual.Numero, ref step, ref command, value, ref cmdResult, ref eventt, ref sensor, ref nextCommand, ref nextLength, ref nextCount);
             }
