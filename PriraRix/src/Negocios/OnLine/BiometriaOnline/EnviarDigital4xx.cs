@@ -25,6 +25,7 @@ namespace PriraRix.Negocios.OnLine.BiometriaOnline
         {
             RetornoBIO ret = RetornoBIO.COMANDO_OK;
             PessoasTemplates pessoasTemplates = objBiometria.ObjPessoa.BuscarPessoasTemplates(Cartao, 0);
+            int limite = EasyInner.RetornarSegundosSys() + 7;
 
             // Trecho para tratar a questão do cartão (QUantidade de dígitos):
             if (objInner.BioLight)
@@ -41,7 +42,7 @@ namespace PriraRix.Negocios.OnLine.BiometriaOnline
                         objBiometria.MontarTemplateFinal400(ref pessoasTemplates);
                         ret = (RetornoBIO)EasyInner.EnviarUsuarioBio(objInner.Numero, pessoasTemplates.templateFinal400);
                         Thread.Sleep(50);
-                    } while (ret != RetornoBIO.COMANDO_OK);
+                    } while (ret != RetornoBIO.COMANDO_OK && EasyInner.RetornarSegundosSys() <= limite);
                 }
             }
             else
@@ -58,7 +59,7 @@ namespace PriraRix.Negocios.OnLine.BiometriaOnline
                         objBiometria.MontarTemplateFinal404(ref pessoasTemplates);
                         ret = (RetornoBIO)EasyInner.EnviarUsuarioBio(objInner.Numero, pessoasTemplates.templateFinal404);
                         Thread.Sleep(50);
-                    } while (ret != RetornoBIO.COMANDO_OK);
+                    } while (ret != RetornoBIO.COMANDO_OK && EasyInner.RetornarSegundosSys() <= limite);
                 }
             }
 
