@@ -190,7 +190,7 @@ namespace BrasaRa.DA
             }
             catch (Exception)
             {
-                return null;
+                throw;
             }
         }
 
