@@ -92,5 +92,24 @@ namespace PriraRix.Tests
             Assert.Equal(comCredito.Codigo + ";5001;-1;Automática", Linhas(dao, "SELECT CodigoPessoa, Cartao, Quantidade, TipoEntrada FROM HistoricoCredito"));
             Assert.Equal(0, new Pessoas().consultar(comCredito.Codigo).QtdCredito);
         }
+
+        [Fact]
+        public void RetornoBio_CatracaQueNaoRespondeNaoPrendeAMaquina()
+        {
+            BaseTeste.CriarBaseDoArquivo(Path.Combine(BaseTeste.PastaSaida, "Script Banco", "ScriptPriraRixSQlite.sql"));
+            clsConfiguracao conf = new clsConfiguracao();
+            EasyInnerSDK.Entity.Inner inner = new EasyInnerSDK.Entity.Inner { Numero = 7, VersaoFirmware = new PriraRix.Entity.Firmware { VersaoAlta = 6 } };
+            PriraRix.Negocios.OnLine.RetornoEnvioOn retorno = new PriraRix.Negocios.OnLine.RetornoEnvioOn(new OnlineController(ref conf, null), new Pessoas(), inner, null, new clsMensagem());
+            // Sem resposta da catraca a espera termina (com erro, que a máquina trata reconectando) em vez de girar para sempre.
+            EasyInnerSDK.EasyInner.AbrirPortaComunicacao(3570);
+            try
+            {
+                Assert.True(System.Threading.Tasks.Task.Run(() => retorno.getRetornoBio(1)).ContinueWith(t => { }).Wait(TimeSpan.FromSeconds(30)));
+            }
+            finally
+            {
+                EasyInnerSDK.EasyInner.FecharPortaComunicacao();
+            }
+        }
     }
 }
